@@ -468,6 +468,27 @@ namespace Ralnelix
 
         private void SensorBaud_TargetChanged(object sender, EventArgs e) => this.LoadSensorBaud();
 
+        private void LoadSensorBaud()
+        {
+            // Selects the bit rate of the current protocol; the list itself is bound by
+            // LoadSensorSerialType.
+            switch (this.BaseSerialType)
+            {
+                case Sensor.ESerialType.Canbus:
+                    if (this.sensor.BaudRateCanbus.IsSupported)
+                        this.cmbBaud.SelectedValue = this.sensor.BaudRateCanbus.Target;
+                    break;
+                case Sensor.ESerialType.Canbus1939:
+                    if (this.sensor.BaudRateCanbus.IsSupported)
+                        this.cmbBaud.SelectedValue = (Sensor.EBaudRateJ1939)this.sensor.BaudRateCanbus.Target;
+                    break;
+                default:
+                    if (this.sensor.BaudRateRs485.IsSupported)
+                        this.cmbBaud.SelectedValue = this.sensor.BaudRateRs485.Target;
+                    break;
+            }
+        }
+
         private void chkAdvancedConfiguration_CheckedChanged(object sender, EventArgs e)
         {
             pnlAdvancedConfiguration.Visible = chkAdvancedConfiguration.Checked;

@@ -69,9 +69,10 @@ namespace Ralnelix.Forms
             // Stop the animation when it is done (i.e., the last frame is displayed)
             if (currentFrame >= totalFrames - 1)
             {
-                ImageAnimator.StopAnimate(gifImage, OnFrameChanged);
-                // RunSetupAsync polls this flag before it opens the main window.
+                // RunSetupAsync polls this flag before it opens the main window. It is set first
+                // because StopAnimate may end the animation thread this handler runs on.
                 splashFinished = true;
+                ImageAnimator.StopAnimate(gifImage, OnFrameChanged);
             }
         }
 
@@ -235,10 +236,12 @@ namespace Ralnelix.Forms
             var builtinDb = await OilDatabase.LoadAsync(builtinDbPath).ConfigureAwait(false);
             bool newVersion = builtinDb.Version > userDb.Version;
             // A user database below major version 4 is replaced without asking. A compatible one
-            // prompts only when the built-in version exceeds DbPromptGen1. For example, user 4.1,
-            // built-in 4.2 and DbPromptGen1 already 4.2 gives no prompt and no update.
+            // prompts only when the built-in version exceeds the prompt version of its generation.
+            // For example, user 4.1, built-in 4.2 and DbPromptGen1 already 4.2 gives no prompt and
+            // no update.
             bool incompatibleDb = newVersion && userDb.Version.Major < 4; // Gen1 db version < 4 is incompatible
-            bool updateDb = newVersion && !incompatibleDb && builtinDb.Version > App.GlobalSettings.DbPromptGen1;
+            var promptVersion = userDb == OilDatabase.UserDatabaseGen2 ? App.GlobalSettings.DbPromptGen2 : App.GlobalSettings.DbPromptGen1;
+            bool updateDb = newVersion && !incompatibleDb && builtinDb.Version > promptVersion;
             // This may run on a pool thread after ConfigureAwait(false), so the box is shown
             // through Invoke, which blocks until the user answers.
             if (incompatibleDb || (updateDb && (bool)Invoke((Func<bool>)(() => MessageBox.Show(
@@ -254,7 +257,7 @@ namespace Ralnelix.Forms
                 {
                     try
                     {
-                        OilDatabase.UpdateUserDatabaseAsync(builtinDbPath);
+                        await OilDatabase.UpdateUserDatabaseAsync(builtinDbPath).ConfigureAwait(false);
                     }
                     catch (Exception ex)
                     {

@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Serial.Devices;
 
-using Ralnelix.Controls;
 using Ralnelix.Properties;
 using Common;
 

@@ -223,7 +223,7 @@ namespace Ralnelix.Pages
                 if (App.GlobalSettings.AllowThirdPartyPorts)
                     portNames = SerialPort.GetPortNames();
                 else
-                    portNames = Common.GetPorts().ToArray();
+                    portNames = Serial.Common.GetPorts().ToArray();
 
                 // Ports already in knownPorts are left out, so an open port is not opened a second
                 // time and each new name raises PortFound once.

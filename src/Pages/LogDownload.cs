@@ -215,7 +215,7 @@ namespace Ralnelix.Pages
             }
 
             string path = dlgSave.FileName;
-            var type = LogFileInfo.EFileType.Download;
+            var type = LogFileInfo.EFileType.LogOqde;
             var info = new Dictionary<LogFileInfo.EParams, IEnumerable<string>> {
                         {
                             LogFileInfo.EParams.FileDate, new string[] {

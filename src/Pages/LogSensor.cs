@@ -192,8 +192,8 @@ namespace Ralnelix.Pages
 
             var fileInfo = new LogFileInfo
             (
-                fileType: LogFileInfo.EFileType.LogOqsx,
-                setting: logFileSettings
+                FileType: LogFileInfo.EFileType.LogOqsx,
+                Parameters: logFileSettings
             );
 
             // AutoFlush is off so the whole log is written in one flush at the end.

@@ -239,7 +239,7 @@ namespace Ralnelix.Pages
 			System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();
 			System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
 			System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
-			this.menuBar = new Ralnelix.Pages.MenuBar();
+			this.menuBar = new Ralnelix.MenuBar();
 			this.graph = new System.Windows.Forms.DataVisualization.Charting.Chart();
 			((System.ComponentModel.ISupportInitialize)(this.graph)).BeginInit();
 			this.SuspendLayout();

@@ -647,6 +647,30 @@ namespace Ralnelix.Pages
 			cmbBaud.SelectedValue = baud485;
 		}
 
+		private void LoadSensorBaud()
+		{
+			// Selects the bit rate of the current protocol; the list itself is bound by
+			// LoadSensorSerialType.
+			if (BaseSerialType == ESerialType.CanOpen)
+			{
+				if (sensor.BaudRateCanbus.IsSupported)
+				{
+					cmbBaud.SelectedValue = sensor.BaudRateCanbus.Target;
+				}
+			}
+			else if (BaseSerialType == ESerialType.J1939)
+			{
+				if (sensor.BaudRateCanbus.IsSupported)
+				{
+					cmbBaud.SelectedValue = (EBaudRateJ1939)sensor.BaudRateCanbus.Target;
+				}
+			}
+			else if (sensor.BaudRateRs485.IsSupported)
+			{
+				cmbBaud.SelectedValue = sensor.BaudRateRs485.Target;
+			}
+		}
+
 		private void LoadSensorNodeId()
 		{
 			if (!sensor.NodeId.IsSupported)

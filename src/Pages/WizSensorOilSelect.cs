@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ralnelix.Properties;
-using StyledJedoGui;
 
 namespace Ralnelix.Pages
 {
@@ -15,7 +14,7 @@ namespace Ralnelix.Pages
         private readonly Sensor sensor = null;
 
         private System.ComponentModel.IContainer components = null;
-        private StyledJedoGui.MenuBar menuBar;
+        private MenuBar menuBar;
         private System.Windows.Forms.TableLayoutPanel tableOils;
         private System.Windows.Forms.Label lblSelectedOil;
         private System.Windows.Forms.Label olblFullOilName;
@@ -288,7 +287,7 @@ namespace Ralnelix.Pages
             this.lblEndOfLife = new System.Windows.Forms.Label();
             this.numEndOfLife = new System.Windows.Forms.NumericUpDown();
             this.oilSelector = new Ralnelix.OilSelector();
-            this.menuBar = new StyledJedoGui.MenuBar();
+            this.menuBar = new MenuBar();
             this.tableOils.SuspendLayout();
             this.tblOil.SuspendLayout();
             this.tblEndOfLife.SuspendLayout();

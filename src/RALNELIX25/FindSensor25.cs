@@ -173,7 +173,7 @@ namespace Ralnelix.RALNELIX25
 
                     // Get all available serial port connections
                     var knownPorts = App.GlobalSettings.AllowThirdPartyPorts ?
-                    SerialPort.GetPortNames().ToArray() : Common.GetPorts().ToArray();
+                    SerialPort.GetPortNames().ToArray() : Serial.Common.GetPorts().ToArray();
 
                     // Iterate all ports
                     foreach (var portName in knownPorts)
@@ -763,13 +763,11 @@ namespace Ralnelix.RALNELIX25
                 // sensor counters are not passed on.
                 if (LogDataOnly)
                 {
-                    LogSensor25 sensorConfigPage = new LogSensor25(selectedDevice)
+                    Pages.LogSensor sensorConfigPage = new Pages.LogSensor(selectedDevice)
                     {
-                        TotalPages25 = TotalPages25,
-                        CurrentPage25 = CurrentPage25 + 1,
-                        PageHeaderText = PageHeaderText,
-                        ShowPageCounter = false,
-                        ShowPageCounter25 = true
+                        TotalPages = TotalPages25,
+                        CurrentPage = CurrentPage25 + 1,
+                        ShowPageCounter = true
                     };
                     RequestPageChange(sensorConfigPage);
                 }

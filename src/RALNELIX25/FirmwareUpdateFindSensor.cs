@@ -12,14 +12,9 @@ using Serial;
 using Serial.Devices;
 
 using WelvoZa.Logging;
-using WelvoZa.Net;
 
-using Ralnelix.RALNELIX25_Ex;
-using WelvoZa.Semver;
-using Ralnelix.DynamicUi;
 using System.Net.NetworkInformation;
 using static Serial.Devices.DeviceBase;
-using static Ralnelix.RALNELIX25.Datalogging25;
 using Ralnelix.Settings;
 using WelvoZa;
 

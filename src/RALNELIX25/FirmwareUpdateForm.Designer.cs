@@ -33,7 +33,7 @@ namespace Ralnelix.RALNELIX25
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FirmwareUpdateForm));
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
-            this.btnNext = new Ralnelix.Button25Yellow();
+            this.btnNext = new Ralnelix.RALNELIX25.Button25Yellow();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.txtInfo = new System.Windows.Forms.TextBox();
             this.pctLoading = new System.Windows.Forms.PictureBox();
@@ -42,8 +42,8 @@ namespace Ralnelix.RALNELIX25
             this.pctUpdateComplete = new System.Windows.Forms.PictureBox();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.lblFailed = new System.Windows.Forms.Label();
-            this.btnTryAgain = new Ralnelix.Button25Yellow();
-            this.btnBack = new Ralnelix.Button25();
+            this.btnTryAgain = new Ralnelix.RALNELIX25.Button25Yellow();
+            this.btnBack = new Ralnelix.RALNELIX25.Button25();
             this.pctWritingFTC = new System.Windows.Forms.PictureBox();
             this.pnlLeft.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();

@@ -1,0 +1,188 @@
+using Ralnelix.Forms;
+
+using Common;
+using Common.Debug;
+using Serial.Devices;
+
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Ralnelix.Pages
+{
+    /// <summary>
+    /// Downloads a display's datalogs over the network (Modbus TCP to the typed address) through the
+    /// same log downloader, prompts and record filter as the cable route in LogDownload, and saves
+    /// them the same way.
+    /// </summary>
+    public partial class WifiDownloadDisplayExpress : Form
+    {
+        private const int DefaultPort = 502;
+
+        private readonly List<IDisplayLog> results = new List<IDisplayLog>();
+        private CancellationTokenSource srcCancel;
+        private uint serialNumber;
+
+        public WifiDownloadDisplayExpress()
+        {
+            InitializeComponent();
+            this.Icon = Branding.Icon;
+            this.Text = string.Format(Properties.Resources.StrFmtDownloadOqde, Branding.StrOqdeShort);
+            this.btnDownload.Text = Properties.Resources.StrDownloadDatalogs;
+            this.btnCancel.Text = Properties.Resources.StrCancel;
+            this.btnSave.Text = Properties.Resources.StrSave;
+            this.dlgSave.Title = Properties.Resources.StrDlgSaveLogsDialog;
+            this.dlgSave.Filter = Properties.Resources.StrDlgSaveLogsFilter;
+        }
+
+        /// <summary>
+        /// Accepts an IPv4 address, optionally followed by ":port"; without a port the Modbus TCP
+        /// port 502 is used.
+        /// </summary>
+        private static bool TryParseAddress(string text, out IPAddress address, out int port)
+        {
+            address = null;
+            port = DefaultPort;
+            string[] parts = text.Trim().Split(':');
+            if (parts.Length > 2 || !IPAddress.TryParse(parts[0], out address) || address.AddressFamily != AddressFamily.InterNetwork)
+            {
+                return false;
+            }
+            return parts.Length == 1 || (int.TryParse(parts[1], out port) && port > 0 && port <= ushort.MaxValue);
+        }
+
+        private async void BtnDownload_Click(object sender, EventArgs e)
+        {
+            if (!TryParseAddress(this.txtAddress.Text, out IPAddress address, out int port))
+            {
+                MessageBox.Show(this, "Enter the display's IPv4 address, for example 192.168.4.1 or 192.168.4.1:502.", Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            results.Clear();
+            srcCancel = new CancellationTokenSource();
+            CancellationToken token = srcCancel.Token;
+            this.txtAddress.Enabled = this.btnDownload.Enabled = this.btnSave.Enabled = false;
+            this.btnCancel.Enabled = true;
+            this.progBar.Value = 0;
+            this.lblInfo.Text = string.Empty;
+            try
+            {
+                using (var display = new DisplayESP(address, port))
+                {
+                    await display.InitializeAsync(token);
+                    serialNumber = display.SerialNumber.Actual;
+                    ILogDownloader downloader = display.GetLogDownloader() ?? throw new NotSupportedException(Properties.Resources.StrErrNotSupported);
+                    if (!downloader.IsInitialized)
+                    {
+                        await downloader.InitializeAsync(token);
+                    }
+                    using (var wndPrompt = new RalnelixDownloadPrompt(downloader))
+                    {
+                        if (wndPrompt.ShowDialog(this) != DialogResult.OK)
+                        {
+                            return;
+                        }
+                    }
+                    uint count = downloader.LogCount;
+                    var prog = new Progress<double>(p => this.progBar.Value = (int)(this.progBar.Maximum * Math.Max(0, Math.Min(1, p))));
+                    IAsyncEnumerable<IDisplayLog> downloadTask = null;
+                    // The same choice as the cable route: a date range when the display can stream
+                    // by date, otherwise every log from index 0.
+                    if (downloader is ILogStreamDownloader streamer && count > 0)
+                    {
+                        DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
+                        DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime;
+                        if (firstLogDate > lastLogDate)
+                        {
+                            (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
+                        }
+                        using var wndDetailed = new RalnelixDownloadPromptDetailed { StartDate = firstLogDate, EndDate = lastLogDate, MinDate = firstLogDate, MaxDate = lastLogDate };
+                        if (wndDetailed.ShowDialog(this) != DialogResult.OK)
+                        {
+                            return;
+                        }
+                        if (wndDetailed.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
+                        {
+                            downloadTask = streamer.StreamLogsAsync(token, wndDetailed.StartDate, wndDetailed.EndDate, prog);
+                        }
+                    }
+                    downloadTask ??= downloader.DownloadLogsAsync(token, 0, count, prog);
+
+                    await foreach (IDisplayLog log in downloadTask)
+                    {
+                        // Readings dated before 2010 or more than a year ahead are dropped, as on the cable route.
+                        if (log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime)
+                        {
+                            results.Add(log);
+                            this.lblInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, 1, results.Count, count);
+                        }
+                    }
+                }
+            }
+            catch (OperationCanceledException)
+            {
+                // What arrived before the cancel is kept and can be saved.
+            }
+            catch (Exception reason)
+            {
+                DefaultLogger.Log("Failed to download logs over Wi-Fi from " + address + ":" + port + ", reason=" + reason.Message);
+                MessageBox.Show(this, reason is NotSupportedException ? reason.Message : Properties.Resources.StrDeviceCommsFail, Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                srcCancel.Dispose();
+                srcCancel = null;
+                this.btnCancel.Enabled = false;
+                this.txtAddress.Enabled = this.btnDownload.Enabled = true;
+                this.btnSave.Enabled = results.Count > 0;
+            }
+        }
+
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            srcCancel?.Cancel();
+        }
+
+        private void WifiDownloadDisplayExpress_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            srcCancel?.Cancel();
+        }
+
+        /// <summary>
+        /// Writes the kept readings as LogDownload's save does: an OQDe log file with the file
+        /// date and the display's serial number.
+        /// </summary>
+        private void BtnSave_Click(object sender, EventArgs e)
+        {
+            var dateTime = DateTime.Now;
+            this.dlgSave.FileName = dateTime.ToString("yyyyMMdd'T'HHmm") + "_" + serialNumber;
+            if (this.dlgSave.ShowDialog(this) == DialogResult.Cancel)
+            {
+                return;
+            }
+            var info = new Dictionary<LogFileInfo.EParams, IEnumerable<string>> {
+                { LogFileInfo.EParams.FileDate, new string[] { dateTime.ToString("yyyy-MM-dd") } },
+                { LogFileInfo.EParams.DeviceSerial, new string[] { serialNumber.ToString().PadLeft(7, '0') } }
+            };
+            try
+            {
+                using (var file = new LogFileWriter(this.dlgSave.FileName, new LogFileInfo(LogFileInfo.EFileType.LogOqde, info), false) { AutoFlush = false })
+                {
+                    foreach (var read in results)
+                    {
+                        file.WriteLine(new Reading { Time = read.DateTime, OilTemp = read.OilTemperature, AmbTemp = read.AmbTemperature, OilCond = read.OilCondition });
+                    }
+                    file.Flush();
+                }
+            }
+            catch (Exception reason)
+            {
+                DefaultLogger.Log("Failed to save downloaded logs, reason=" + reason.Message);
+                MessageBox.Show(this, string.Format(Properties.Resources.StrFmtDlgErrorLogFailed, this.dlgSave.FileName), Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
