@@ -63,9 +63,11 @@ namespace Ralnelix
 
             // The size comes only from the parent's font, never from this control's own font.
             // Setting Font raises FontChanged, which calls back in here. The repeat call therefore
-            // gives the same size instead of growing by 1.5 each time. For example, a parent at
-            // 8pt gives 12pt on every pass.
-            Font = new Font(Font.FontFamily, Parent.Font.Size * fontScale, Font.Style);            
+            // gives the same size instead of growing by 1.5 each time, and is skipped, because a
+            // new Font of that size may still raise FontChanged again (Mono). For example, a
+            // parent at 8pt gives 12pt on every pass.
+            if (Font.Size != Parent.Font.Size * fontScale)
+                Font = new Font(Font.FontFamily, Parent.Font.Size * fontScale, Font.Style);            
         }
 
         /// <summary>

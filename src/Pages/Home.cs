@@ -69,7 +69,7 @@ namespace Ralnelix.Pages
 		private void BtnCfgOQSx_Click(object sender, EventArgs e)
 		{
             Ralnelix.RALNELIX25.FindSensor25 sensorWizard = new Ralnelix.RALNELIX25.FindSensor25();
-            sensorWizard.Show();
+            RequestPageChange(sensorWizard);
         }
 
 		private void BtnLogOQSx_Click(object sender, EventArgs e)
@@ -149,6 +149,15 @@ namespace Ralnelix.Pages
 
         private void btnGatewayConfig_Click(object sender, EventArgs e)
         {
+            // The gateway on its own, as the device selection's gateway-only entry opens it.
+            RequestPageChange(new Ralnelix.RALNELIX25.FindGateway25()
+            {
+                TotalPages25 = 2,
+                CurrentPage25 = 1,
+                ShowPageCounter = false,
+                ShowPageCounter25 = true,
+                PageHeaderText = "Gateway Configuration"
+            });
         }
 
         #endregion
