@@ -62,10 +62,14 @@ namespace Serial.Devices
         public async IAsyncEnumerable<IDisplayLog> StreamLogsAsync([EnumeratorCancellation] CancellationToken token, DateTime start, DateTime end, IProgress<double> progress)
         {
             uint first = 0, last = LogCount;
-            if (LogCount > 1 && (await TimeAt(0, token).ConfigureAwait(false)) <= (await TimeAt(LogCount - 1, token).ConfigureAwait(false)))
+            if (LogCount > 1)
             {
-                first = await Search(start, false, token).ConfigureAwait(false);
-                last = await Search(end, true, token).ConfigureAwait(false);
+                DateTime min = await TimeAt(0, token).ConfigureAwait(false), max = await TimeAt(LogCount - 1, token).ConfigureAwait(false);
+                if (min <= max)
+                {
+                    first = await Search(start, false, min, max, token).ConfigureAwait(false);
+                    last = await Search(end, true, min, max, token).ConfigureAwait(false);
+                }
             }
             if (last <= first)
             {
@@ -79,16 +83,26 @@ namespace Serial.Devices
             }
         }
 
-        /// <summary>The first index whose record is dated after time (inclusive: on or after time).</summary>
-        private async Task<uint> Search(DateTime time, bool after, CancellationToken token)
+        /// <summary>
+        /// The first index whose record is dated after time (inclusive: on or after time). A record dated
+        /// outside min..max (a clock glitch) says nothing about its place, so the next one is looked at instead.
+        /// </summary>
+        private async Task<uint> Search(DateTime time, bool after, DateTime min, DateTime max, CancellationToken token)
         {
             uint lo = 0, hi = LogCount;
             while (lo < hi)
             {
-                uint mid = lo + (hi - lo) / 2;
-                DateTime t = await TimeAt(mid, token).ConfigureAwait(false);
-                if (after ? t <= time : t < time)
-                    lo = mid + 1;
+                uint mid = lo + (hi - lo) / 2, probe = mid;
+                DateTime t;
+                while ((t = await TimeAt(probe, token).ConfigureAwait(false)) < min || t > max)
+                {
+                    if (++probe == hi)
+                        break;
+                }
+                if (probe == hi)
+                    hi = mid;
+                else if (after ? t <= time : t < time)
+                    lo = probe + 1;
                 else
                     hi = mid;
             }
