@@ -19,6 +19,7 @@ namespace DevSim
 		static readonly string[] U32Names = { "SerialNumberWritable", "LogInterval", "RateOfCondPeriod" };
 
 		readonly Options opt;
+		public Options Opt => opt;
 		readonly object sync = new object();
 		readonly Random rnd;
 		readonly ushort kind;
@@ -106,6 +107,7 @@ namespace DevSim
 			{
 				PutU32(hold, DisplayRegs.LogInterval.Address, 300);
 				PutU32(hold, DisplayRegs.RateOfCondPeriod.Address, 86400);
+				hold[DisplayRegs.DisplayUnits.Address] = 1 | 16; // Celsius, TDN
 				float[] a = { 30, 25, -8, -12, 115, 110, -15, -20, 5f, 3.75f, -3.75f, -5f };
 				for (int i = 0; i < 12; i++) PutF32(hold, DisplayRegs.Alerts[i].Address, a[i]);
 				clockOffset = opt.ClockOffset;

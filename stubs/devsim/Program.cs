@@ -24,6 +24,7 @@ namespace DevSim
 		public double BootWindow;
 		public string Caps = "fw";
 		public int ClockOffset;
+		public int CrcFault;
 		public int Seed = Environment.TickCount;
 
 		public static Options Parse(string[] args)
@@ -48,6 +49,7 @@ namespace DevSim
 					case "--caps": o.Caps = Next(); break;
 					case "--clock-offset": o.ClockOffset = int.Parse(Next(), CultureInfo.InvariantCulture); break;
 					case "--seed": o.Seed = int.Parse(Next(), CultureInfo.InvariantCulture); break;
+					case "--fault-crc": o.CrcFault = int.Parse(Next(), CultureInfo.InvariantCulture); break;
 					default: throw new ArgumentException("unknown option " + a);
 				}
 			}
@@ -68,7 +70,7 @@ namespace DevSim
 			{
 				Console.Error.WriteLine(e.Message);
 				Console.Error.WriteLine("usage: devsim --kind sensor|express|esp|gateway [--serial N] [--fw a.b.c] [--td 4.052] [--state file.json]\n" +
-					"  [--logs N] [--log-glitches] [--no-oil-cond] [--tcp-port N] [--boot-window s] [--caps all|fw] [--clock-offset s] [--seed N]");
+					"  [--logs N] [--log-glitches] [--no-oil-cond] [--tcp-port N] [--boot-window s] [--caps all|fw] [--clock-offset s] [--seed N] [--fault-crc N: every Nth reply with a bad CRC]");
 				return 2;
 			}
 			o.Td ??= o.Kind == "sensor" ? "4.052" : "";

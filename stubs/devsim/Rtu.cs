@@ -6,6 +6,8 @@ namespace DevSim
 {
 	public static class Rtu
 	{
+		static int replies;
+
 		// Length of a request by its function code, or 0 while not known yet, -1 for a function this slave has no length for.
 		static int RequestLength(List<byte> b)
 		{
@@ -53,6 +55,11 @@ namespace DevSim
 			outp[0] = Engine.Unit;
 			System.Array.Copy(resp, 0, outp, 1, resp.Length);
 			Crc16.Append(outp, resp.Length + 1);
+			if (engine.Opt.CrcFault > 0 && ++replies % engine.Opt.CrcFault == 0)
+			{
+				outp[outp.Length - 1] ^= 0xFF;
+				Program.Log("fault: bad CRC sent");
+			}
 			return outp;
 		}
 	}
