@@ -405,7 +405,7 @@ namespace Ralnelix.Pages
             // 
             // dlgOpen
             // 
-            this.dlgOpen.Filter = "Tab Separated Values|*.tsv|Comma Separated Values|*.csv";
+            this.dlgOpen.Filter = "Logs (*.log)|*.log|Text Files (*.txt)|*.txt|All files (*.*)|*.*";
             this.dlgOpen.RestoreDirectory = true;
             this.dlgOpen.Title = "Open Log File";
             // 
