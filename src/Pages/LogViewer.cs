@@ -37,8 +37,11 @@ namespace Ralnelix.Pages
 			menuBar.Text = Resources.StrGraph + " - '" + logFile.Name + "'";
 		}
 
-		private void LogViewer_Shown(object sender, EventArgs e)
+		private async void LogViewer_Shown(object sender, EventArgs e)
 		{
+			// Mono raises Shown before the main window hooks this page's page-change requests;
+			// yielding lets the page change finish first, so the error path below can leave.
+			await System.Threading.Tasks.Task.Yield();
 			try
 			{
 				using (LogFileReader logReader = new LogFileReader(logFile.FullName))
