@@ -109,8 +109,27 @@ namespace Ralnelix.Pages
 
         private CancellationToken CancelToken => this.evtCancelTokenSource.Token;
 
-        private void LogSensor_Load(object sender, EventArgs e)
+        private async void LogSensor_Load(object sender, EventArgs e)
         {
+            // The RALNELIX25 search page hands the sensor over unread and closes its port as it
+            // closes, so the port is opened and the settings read here. Yielding first lets the
+            // page change, and with it that close, finish.
+            await Task.Yield();
+            if (!this.sensor.Port.IsOpen)
+            {
+                this.Enabled = false;
+                try
+                {
+                    this.sensor.Port.Open();
+                    await this.sensor.ReadAsync(this.CancelToken, null);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+                this.Enabled = true;
+            }
+
             if (sensor.FilterHysteresis.IsSupported)
             {
                 // Remembered so it can be written back when logging stops. It stays 0 when
