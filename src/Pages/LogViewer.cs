@@ -319,7 +319,6 @@ namespace Ralnelix.Pages
 			this.Shown += new System.EventHandler(this.LogViewer_Shown);
 			this.Controls.SetChildIndex(this.menuBar, 0);
 			this.Controls.SetChildIndex(this.graph, 0);
-			this.Controls.SetChildIndex(this.pageCounter, 0);
 			((System.ComponentModel.ISupportInitialize)(this.graph)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
