@@ -93,6 +93,11 @@ namespace Ralnelix.Tests
 
         public void Dispose()
         {
+            // Closing the window closes the current page, which stops its port scan and frees
+            // its ports once its pending work has run on this loop.
+            Main.Close();
+            PumpUntil(() => Current.IsDisposed, 10000, true);
+            Pump(1000);
             answerTimer.Stop();
             Main.Dispose();
             Application.DoEvents();
