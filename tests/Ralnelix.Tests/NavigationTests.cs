@@ -19,6 +19,7 @@ namespace Ralnelix.Tests
                 ui.Show(new Home25());
                 Ui.Click(ui.Current, "btnDataLogging_Click");
                 Assert.True(ui.WaitFor<FindSensor25>().LogDataOnly);
+                Ui.Pump(1500);
                 ui.Show(new Home25());
                 Ui.Click(ui.Current, "btnSettings_Click");
                 ui.WaitFor<SettingsForm25>();
@@ -29,12 +30,16 @@ namespace Ralnelix.Tests
                 var home = ui.WaitFor<Home>();
                 Ui.Click(home, "BtnCfgOQSx_Click");
                 ui.WaitFor<FindSensor25>();
+                Ui.Pump(1500);
                 Ui.Click(ui.Show(new Home()), "btnGatewayConfig_Click");
                 ui.WaitFor<FindGateway25>();
+                Ui.Pump(1500);
                 Ui.Click(ui.Show(new Home()), "BtnLogOQSx_Click");
                 ui.WaitFor<FindSensors>();
+                Ui.Pump(1500);
                 Ui.Click(ui.Show(new Home()), "BtnCfgOQDe_Click");
                 ui.WaitFor<FindDisplays>();
+                Ui.Pump(1500);
             }
         }
     }

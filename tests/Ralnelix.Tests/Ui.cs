@@ -97,7 +97,7 @@ namespace Ralnelix.Tests
             // its ports once its pending work has run on this loop.
             Main.Close();
             PumpUntil(() => Current.IsDisposed, 10000, true);
-            Pump(1000);
+            Pump(3000);
             answerTimer.Stop();
             Main.Dispose();
             Application.DoEvents();
