@@ -60,7 +60,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 			var sx = Scale(area.AxisX, series.SelectMany(s => s.Points).Select(p => p.XValue), isTime);
 			var sy = Scale(area.AxisY, series.Where(s => s.YAxisType == AxisType.Primary).SelectMany(s => s.Points).Select(p => p.YValue), false);
 			var sy2 = Scale(area.AxisY2, series.Where(s => s.YAxisType == AxisType.Secondary).SelectMany(s => s.Points).Select(p => p.YValue), false);
-			string xFormat = !isTime ? "G" : series[0].XValueType == ChartValueType.Time ? (sx.step >= 60 / 86400.0 ? "t" : "T") : (sx.step >= 1 ? "d" : "g");
+			string xFormat = !isTime ? "G" : series[0].XValueType == ChartValueType.Time ? (sx.step >= 60 / 86400.0 ? "t" : "T") : (sx.step >= 1 ? "d" : sx.step >= 60 / 86400.0 ? "g" : "G");
 			Func<double, string> xLabel = v => isTime ? DateTime.FromOADate(v).ToString(xFormat) : FormatNumber(v);
 			int left = LabelWidth(g, sy) + (area.AxisY.Title.Length > 0 ? lineHeight + 4 : 0) + 6;
 			int right = hasY2 ? LabelWidth(g, sy2) + (area.AxisY2.Title.Length > 0 ? lineHeight + 4 : 0) + 6 : (int)g.MeasureString(xLabel(sx.max), Font).Width / 2;
