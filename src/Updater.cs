@@ -9,9 +9,9 @@ using System.Windows.Forms;
 
 public class Updater
 {
-    // Configuration
-    private const string VersionUrl = "https://updates.example/ralnelix-updates/version.json";
-    private const string InstallerUrl = "https://updates.example/ralnelix-updates/BelriMex_Installer.exe";
+    // Configuration, read from the program's settings
+    private static string VersionUrl => Ralnelix.App.GlobalSettings.UpdateVersionUrl;
+    private static string InstallerUrl => Ralnelix.App.GlobalSettings.UpdateInstallerUrl;
     private const string TempInstallerPath = "BelriMex_Installer.exe";
     // MetaData Handling
     public class VersionMetadata

@@ -23,6 +23,8 @@ namespace Ralnelix.Forms
         private void Contact_Shown(object sender, EventArgs e)
         {
             // Fits the browser to the rendered content; the form is AutoSize and grows with it.
+            // Without an HTML engine (Mono) there is no document, and the browser keeps its size.
+            if (browser.Document?.Body == null) { return; }
             browser.Size = new Size(browser.Document.Body.ScrollRectangle.Width, browser.Document.Body.ScrollRectangle.Height);
         }
 

@@ -8,8 +8,8 @@ using Newtonsoft.Json.Converters;
 namespace Ralnelix.Settings
 {
     /// <summary>
-    /// Settings shared by every window: units, serial ports and the oil database versions the user
-    /// was last asked about. Saved as JSON.
+    /// Settings shared by every window: units, serial ports, the oil database versions the user
+    /// was last asked about and the update server's addresses. Saved as JSON.
     /// </summary>
     public class GlobalSettings
     {
@@ -18,6 +18,11 @@ namespace Ralnelix.Settings
         public string ConditionUnit { get; set; } = OilCondition.BaseUnit.Word;
         public Version DbPromptGen1 { get; set; } = new Version(0, 0);
         public Version DbPromptGen2 { get; set; } = new Version(0, 0);
+        /// <summary>
+        /// Where Updater reads the latest version and downloads the installer.
+        /// </summary>
+        public string UpdateVersionUrl { get; set; } = "https://updates.example/ralnelix-updates/version.json";
+        public string UpdateInstallerUrl { get; set; } = "https://updates.example/ralnelix-updates/BelriMex_Installer.exe";
 
         public Task SaveAsync(string file) => SettingsFile.SaveAsync(this, file);
 
