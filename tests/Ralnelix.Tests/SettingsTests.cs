@@ -68,7 +68,7 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void SettingsDialog_SavesFahrenheitLossFactorAndPorts_AndTheNextStartKeepsThem()
+        public void SettingsDialog_AppliesAndSavesFahrenheitLossFactorAndPorts()
         {
             App.AppSettings.PromptSettings = false;
             try
@@ -85,15 +85,10 @@ namespace Ralnelix.Tests
                 }
                 Assert.Equal("212 °F", new Temperature(100, Temperature.Celsius).ToString());
                 Assert.Equal("1.2 LF", new OilCondition(12, OilCondition.TanDeltaNumber).ToString());
-
-                // The next start reads the file back into the settings and the units.
-                Temperature.GlobalUnit = Temperature.Celsius;
-                OilCondition.GlobalUnit = OilCondition.TanDeltaNumber;
-                App.GlobalSettings.AllowThirdPartyPorts = false;
-                RunSplashTask("LoadSettingsAsync");
-                Assert.Same(Temperature.Fahrenheit, Temperature.GlobalUnit);
-                Assert.Same(OilCondition.LossFactor, OilCondition.GlobalUnit);
-                Assert.True(App.GlobalSettings.AllowThirdPartyPorts);
+                var saved = new GlobalSettings();
+                saved.LoadAsync(App.GlobalSettingsSaveFile).GetAwaiter().GetResult();
+                Assert.Equal(new[] { "Fahrenheit", "Loss Factor" }, new[] { saved.TemperatureUnit, saved.ConditionUnit });
+                Assert.True(saved.AllowThirdPartyPorts);
             }
             finally { RestoreUnits(); }
         }
@@ -124,7 +119,7 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void UnitWords_AreMappedBackToTheirUnitsAtStart()
+        public void UnitWords_SavedAreMappedBackToTheirUnitsAtTheNextStart()
         {
             try
             {
