@@ -129,10 +129,9 @@ namespace Ralnelix.Pages
                     // 2023-09-07: Use IAsyncEnumerable to support the new wired USB logging method! NOTE: Slight slowdown due to new eventargs
                     await foreach (IDisplayLog log in downloadTask.ConfigureAwait(false))
                     {
-                        // Readings dated before 2010 or more than a year after the current time
-                        // are dropped; they are neither charted, saved nor used to set the X-axis
-                        // range.
-                        if (log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime)
+                        // Readings outside the plausible range are neither charted, saved nor
+                        // used to set the X-axis range.
+                        if (IsPlausible(log))
                         {
                             if (double.IsNaN(graphMinX) || log.DateTime.ToOADate() < graphMinX)
                             {
@@ -164,23 +163,18 @@ namespace Ralnelix.Pages
                         // the whole download has ended, including after a cancel or a failure.
                         if (display.FwVersion < new Version(3, 30))
                         {
-                            ValidateTimestamps();
+                            ValidateTimestamps(results);
                         }
 
                         // This forces one last full redraw with the repaired timestamps.
                         evtUpdate.Set();
 
-                        IAsyncResult r = null;
-                        r = this.BeginInvoke(new Action(() =>
+                        this.BeginInvoke(new Action(() =>
                         {
                             tblProgress.Visible = false;
                             menuBar.BtnHomeEnabled = true;
                             menuBar.BtnNextEnabled = true;
                             menuBar.BtnPrevEnabled = true;
-                            // EndInvoke runs inside the delegate that BeginInvoke queued, so r has
-                            // been assigned by the time it runs. This completes the async call
-                            // without the worker thread blocking.
-                            EndInvoke(r);
                         }));
                     }
                     // This is set on every path, even when the page is already disposing, because
@@ -214,7 +208,14 @@ namespace Ralnelix.Pages
                 return;
             }
 
-            string path = dlgSave.FileName;
+            Save(dlgSave.FileName, dateTime, display.SerialNumber.Actual, results);
+        }
+
+        /// <summary>Readings dated before 2010 or more than a year after the current time are dropped.</summary>
+        internal static bool IsPlausible(IDisplayLog log) => log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime;
+
+        internal static void Save(string path, DateTime dateTime, uint serial, List<IDisplayLog> results)
+        {
             var type = LogFileInfo.EFileType.LogOqde;
             var info = new Dictionary<LogFileInfo.EParams, IEnumerable<string>> {
                         {
@@ -223,7 +224,7 @@ namespace Ralnelix.Pages
                             }
                         }, {
                             LogFileInfo.EParams.DeviceSerial, new string[] {
-                                display.SerialNumber.Actual.ToString().PadLeft(7, '0')
+                                serial.ToString().PadLeft(7, '0')
                             }
                         }
                         };
@@ -387,7 +388,7 @@ namespace Ralnelix.Pages
         /// example, with gaps of 10, 10, 10 and 37 minutes, a reading 37 minutes after its
         /// predecessor is moved to 10 minutes after it.
         /// </summary>
-        private void ValidateTimestamps()
+        internal static void ValidateTimestamps(List<IDisplayLog> results)
         {
             // Validate each download stamp against its peers to ensure integrity.
             for (int i = 0; i < results.Count; i++)

@@ -111,13 +111,22 @@ namespace Ralnelix.Pages
                     }
                     downloadTask ??= downloader.DownloadLogsAsync(token, 0, count, prog);
 
-                    await foreach (IDisplayLog log in downloadTask)
+                    try
                     {
-                        // Readings dated before 2010 or more than a year ahead are dropped, as on the cable route.
-                        if (log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime)
+                        await foreach (IDisplayLog log in downloadTask)
                         {
-                            results.Add(log);
-                            this.lblInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, 1, results.Count, count);
+                            if (LogDownload.IsPlausible(log))
+                            {
+                                results.Add(log);
+                                this.lblInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, 1, results.Count, count);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (display.FwVersion < new Version(3, 30))
+                        {
+                            LogDownload.ValidateTimestamps(results);
                         }
                     }
                 }
@@ -163,20 +172,9 @@ namespace Ralnelix.Pages
             {
                 return;
             }
-            var info = new Dictionary<LogFileInfo.EParams, IEnumerable<string>> {
-                { LogFileInfo.EParams.FileDate, new string[] { dateTime.ToString("yyyy-MM-dd") } },
-                { LogFileInfo.EParams.DeviceSerial, new string[] { serialNumber.ToString().PadLeft(7, '0') } }
-            };
             try
             {
-                using (var file = new LogFileWriter(this.dlgSave.FileName, new LogFileInfo(LogFileInfo.EFileType.LogOqde, info), false) { AutoFlush = false })
-                {
-                    foreach (var read in results)
-                    {
-                        file.WriteLine(new Reading { Time = read.DateTime, OilTemp = read.OilTemperature, AmbTemp = read.AmbTemperature, OilCond = read.OilCondition });
-                    }
-                    file.Flush();
-                }
+                LogDownload.Save(this.dlgSave.FileName, dateTime, serialNumber, results);
             }
             catch (Exception reason)
             {
