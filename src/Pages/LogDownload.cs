@@ -645,6 +645,8 @@ namespace Ralnelix.Pages
             // tblProgress
             // 
             resources.ApplyResources(this.tblProgress, "tblProgress");
+            this.tblProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tblProgress.Controls.Add(this.progBar, 0, 0);
             this.tblProgress.Controls.Add(this.btnCancel, 1, 0);
             this.tblProgress.Name = "tblProgress";
@@ -664,6 +666,8 @@ namespace Ralnelix.Pages
             // tblInfo
             // 
             resources.ApplyResources(this.tblInfo, "tblInfo");
+            this.tblInfo.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblInfo.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tblInfo.Controls.Add(this.deviceInfo, 1, 0);
             this.tblInfo.Controls.Add(this.lblSpeedInfo, 0, 0);
             this.tblInfo.Name = "tblInfo";
