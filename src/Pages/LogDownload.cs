@@ -80,43 +80,12 @@ namespace Ralnelix.Pages
                 progBar.Minimum = 0;
                 progBar.Maximum = count; // 2023-09-08: Fix index out of bounds exception when OQDE has zero logs made
 
-                IAsyncEnumerable<IDisplayLog> downloadTask = null;
-
-                // 2023-09-08: Platform should implement ILogStreamDownloader. If target platform doesn't support it, fall back on the old method
-                if (downloader is ILogStreamDownloader streamer && count > 0)
-                {
-                    DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
-                    DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime; // this may not be safe
-                    // The date pickers need a minimum that is not above the maximum, so the dates
-                    // are put in order first.
-                    if (firstLogDate > lastLogDate) // swap dates if first log is secretly the last one
-                    {
-                        (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
-                    }
-                    using var promptDetailedDialog = new RalnelixDownloadPromptDetailed()
-                    {
-                        StartDate = firstLogDate, // Use the first log date as the prompt start date
-                        EndDate = lastLogDate,    // Use the last log data as the prompt end date
-                        MinDate = firstLogDate,   // Set the minimum bounds of the date range (1st datalog made)
-                        MaxDate = lastLogDate     // Set the maximum bounds of the date range (last datalog made)
-                    };
-                    if (promptDetailedDialog.ShowDialog() != DialogResult.OK)
-                    {
-                        display.Dispose();
-                        RequestPageChange(new Home());
-                        return;
-                    }
-                    if (promptDetailedDialog.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
-                    {
-                        downloadTask = streamer.StreamLogsAsync(CancelToken, promptDetailedDialog.StartDate, promptDetailedDialog.EndDate, prog);
-                    }
-                }
-                // This path is taken when there is no stream downloader, when the count is zero,
-                // or when a mode other than a date range was chosen. It fetches every log from
-                // index 0.
+                IAsyncEnumerable<IDisplayLog> downloadTask = await ChooseLogsAsync(downloader, count, CancelToken, prog);
                 if (downloadTask == null)
                 {
-                    downloadTask = downloader.DownloadLogsAsync(CancelToken, 0, (uint)count, prog);
+                    display.Dispose();
+                    RequestPageChange(new Home());
+                    return;
                 }
 
                 startTime = DateTime.Now;
@@ -209,6 +178,45 @@ namespace Ralnelix.Pages
             }
 
             Save(dlgSave.FileName, dateTime, display.SerialNumber.Actual, results);
+        }
+
+        /// <summary>
+        /// The logs to download: a date range when the downloader can stream by date and one is
+        /// chosen, otherwise every log; null when the date prompt is cancelled.
+        /// </summary>
+        internal static async Task<IAsyncEnumerable<IDisplayLog>> ChooseLogsAsync(ILogDownloader downloader, int count, CancellationToken token, IProgress<double> prog)
+        {
+            // 2023-09-08: Platform should implement ILogStreamDownloader. If target platform doesn't support it, fall back on the old method
+            if (downloader is ILogStreamDownloader streamer && count > 0)
+            {
+                DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
+                DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime; // this may not be safe
+                // The date pickers need a minimum that is not above the maximum, so the dates
+                // are put in order first.
+                if (firstLogDate > lastLogDate) // swap dates if first log is secretly the last one
+                {
+                    (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
+                }
+                using var promptDetailedDialog = new RalnelixDownloadPromptDetailed()
+                {
+                    StartDate = firstLogDate, // Use the first log date as the prompt start date
+                    EndDate = lastLogDate,    // Use the last log data as the prompt end date
+                    MinDate = firstLogDate,   // Set the minimum bounds of the date range (1st datalog made)
+                    MaxDate = lastLogDate     // Set the maximum bounds of the date range (last datalog made)
+                };
+                if (promptDetailedDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return null;
+                }
+                if (promptDetailedDialog.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
+                {
+                    return streamer.StreamLogsAsync(token, promptDetailedDialog.StartDate, promptDetailedDialog.EndDate, prog);
+                }
+            }
+            // This path is taken when there is no stream downloader, when the count is zero,
+            // or when a mode other than a date range was chosen. It fetches every log from
+            // index 0.
+            return downloader.DownloadLogsAsync(token, 0, (uint)count, prog);
         }
 
         /// <summary>Readings dated before 2010 or more than a year after the current time are dropped.</summary>

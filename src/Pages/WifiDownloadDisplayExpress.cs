@@ -86,31 +86,13 @@ namespace Ralnelix.Pages
                             return;
                         }
                     }
-                    uint count = downloader.LogCount;
+                    int count = (int)Math.Min(downloader.LogCount, int.MaxValue);
                     var prog = new Progress<double>(p => this.progBar.Value = (int)(this.progBar.Maximum * Math.Max(0, Math.Min(1, p))));
-                    IAsyncEnumerable<IDisplayLog> downloadTask = null;
-                    // The same choice as the cable route: a date range when the display can stream
-                    // by date, otherwise every log from index 0.
-                    if (downloader is ILogStreamDownloader streamer && count > 0)
+                    IAsyncEnumerable<IDisplayLog> downloadTask = await LogDownload.ChooseLogsAsync(downloader, count, token, prog);
+                    if (downloadTask == null)
                     {
-                        DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
-                        DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime;
-                        if (firstLogDate > lastLogDate)
-                        {
-                            (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
-                        }
-                        using var wndDetailed = new RalnelixDownloadPromptDetailed { StartDate = firstLogDate, EndDate = lastLogDate, MinDate = firstLogDate, MaxDate = lastLogDate };
-                        if (wndDetailed.ShowDialog(this) != DialogResult.OK)
-                        {
-                            return;
-                        }
-                        if (wndDetailed.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
-                        {
-                            downloadTask = streamer.StreamLogsAsync(token, wndDetailed.StartDate, wndDetailed.EndDate, prog);
-                        }
+                        return;
                     }
-                    downloadTask ??= downloader.DownloadLogsAsync(token, 0, count, prog);
-
                     try
                     {
                         await foreach (IDisplayLog log in downloadTask)
