@@ -80,43 +80,12 @@ namespace Ralnelix.Pages
                 progBar.Minimum = 0;
                 progBar.Maximum = count; // 2023-09-08: Fix index out of bounds exception when OQDE has zero logs made
 
-                IAsyncEnumerable<IDisplayLog> downloadTask = null;
-
-                // 2023-09-08: Platform should implement ILogStreamDownloader. If target platform doesn't support it, fall back on the old method
-                if (downloader is ILogStreamDownloader streamer && count > 0)
-                {
-                    DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
-                    DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime; // this may not be safe
-                    // The date pickers need a minimum that is not above the maximum, so the dates
-                    // are put in order first.
-                    if (firstLogDate > lastLogDate) // swap dates if first log is secretly the last one
-                    {
-                        (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
-                    }
-                    using var promptDetailedDialog = new RalnelixDownloadPromptDetailed()
-                    {
-                        StartDate = firstLogDate, // Use the first log date as the prompt start date
-                        EndDate = lastLogDate,    // Use the last log data as the prompt end date
-                        MinDate = firstLogDate,   // Set the minimum bounds of the date range (1st datalog made)
-                        MaxDate = lastLogDate     // Set the maximum bounds of the date range (last datalog made)
-                    };
-                    if (promptDetailedDialog.ShowDialog() != DialogResult.OK)
-                    {
-                        display.Dispose();
-                        RequestPageChange(new Home());
-                        return;
-                    }
-                    if (promptDetailedDialog.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
-                    {
-                        downloadTask = streamer.StreamLogsAsync(CancelToken, promptDetailedDialog.StartDate, promptDetailedDialog.EndDate, prog);
-                    }
-                }
-                // This path is taken when there is no stream downloader, when the count is zero,
-                // or when a mode other than a date range was chosen. It fetches every log from
-                // index 0.
+                IAsyncEnumerable<IDisplayLog> downloadTask = await ChooseLogsAsync(downloader, count, CancelToken, prog);
                 if (downloadTask == null)
                 {
-                    downloadTask = downloader.DownloadLogsAsync(CancelToken, 0, (uint)count, prog);
+                    display.Dispose();
+                    RequestPageChange(new Home());
+                    return;
                 }
 
                 startTime = DateTime.Now;
@@ -129,10 +98,9 @@ namespace Ralnelix.Pages
                     // 2023-09-07: Use IAsyncEnumerable to support the new wired USB logging method! NOTE: Slight slowdown due to new eventargs
                     await foreach (IDisplayLog log in downloadTask.ConfigureAwait(false))
                     {
-                        // Readings dated before 2010 or more than a year after the current time
-                        // are dropped; they are neither charted, saved nor used to set the X-axis
-                        // range.
-                        if (log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime)
+                        // Readings outside the plausible range are neither charted, saved nor
+                        // used to set the X-axis range.
+                        if (IsPlausible(log))
                         {
                             if (double.IsNaN(graphMinX) || log.DateTime.ToOADate() < graphMinX)
                             {
@@ -164,23 +132,18 @@ namespace Ralnelix.Pages
                         // the whole download has ended, including after a cancel or a failure.
                         if (display.FwVersion < new Version(3, 30))
                         {
-                            ValidateTimestamps();
+                            ValidateTimestamps(results);
                         }
 
                         // This forces one last full redraw with the repaired timestamps.
                         evtUpdate.Set();
 
-                        IAsyncResult r = null;
-                        r = this.BeginInvoke(new Action(() =>
+                        this.BeginInvoke(new Action(() =>
                         {
                             tblProgress.Visible = false;
                             menuBar.BtnHomeEnabled = true;
                             menuBar.BtnNextEnabled = true;
                             menuBar.BtnPrevEnabled = true;
-                            // EndInvoke runs inside the delegate that BeginInvoke queued, so r has
-                            // been assigned by the time it runs. This completes the async call
-                            // without the worker thread blocking.
-                            EndInvoke(r);
                         }));
                     }
                     // This is set on every path, even when the page is already disposing, because
@@ -214,7 +177,53 @@ namespace Ralnelix.Pages
                 return;
             }
 
-            string path = dlgSave.FileName;
+            Save(dlgSave.FileName, dateTime, display.SerialNumber.Actual, results);
+        }
+
+        /// <summary>
+        /// The logs to download: a date range when the downloader can stream by date and one is
+        /// chosen, otherwise every log; null when the date prompt is cancelled.
+        /// </summary>
+        internal static async Task<IAsyncEnumerable<IDisplayLog>> ChooseLogsAsync(ILogDownloader downloader, int count, CancellationToken token, IProgress<double> prog)
+        {
+            // 2023-09-08: Platform should implement ILogStreamDownloader. If target platform doesn't support it, fall back on the old method
+            if (downloader is ILogStreamDownloader streamer && count > 0)
+            {
+                DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
+                DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime; // this may not be safe
+                // The date pickers need a minimum that is not above the maximum, so the dates
+                // are put in order first.
+                if (firstLogDate > lastLogDate) // swap dates if first log is secretly the last one
+                {
+                    (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
+                }
+                using var promptDetailedDialog = new RalnelixDownloadPromptDetailed()
+                {
+                    StartDate = firstLogDate, // Use the first log date as the prompt start date
+                    EndDate = lastLogDate,    // Use the last log data as the prompt end date
+                    MinDate = firstLogDate,   // Set the minimum bounds of the date range (1st datalog made)
+                    MaxDate = lastLogDate     // Set the maximum bounds of the date range (last datalog made)
+                };
+                if (promptDetailedDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return null;
+                }
+                if (promptDetailedDialog.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
+                {
+                    return streamer.StreamLogsAsync(token, promptDetailedDialog.StartDate, promptDetailedDialog.EndDate, prog);
+                }
+            }
+            // This path is taken when there is no stream downloader, when the count is zero,
+            // or when a mode other than a date range was chosen. It fetches every log from
+            // index 0.
+            return downloader.DownloadLogsAsync(token, 0, (uint)count, prog);
+        }
+
+        /// <summary>Readings dated before 2010 or more than a year after the current time are dropped.</summary>
+        internal static bool IsPlausible(IDisplayLog log) => log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime;
+
+        internal static void Save(string path, DateTime dateTime, uint serial, List<IDisplayLog> results)
+        {
             var type = LogFileInfo.EFileType.LogOqde;
             var info = new Dictionary<LogFileInfo.EParams, IEnumerable<string>> {
                         {
@@ -223,7 +232,7 @@ namespace Ralnelix.Pages
                             }
                         }, {
                             LogFileInfo.EParams.DeviceSerial, new string[] {
-                                display.SerialNumber.Actual.ToString().PadLeft(7, '0')
+                                serial.ToString().PadLeft(7, '0')
                             }
                         }
                         };
@@ -387,7 +396,7 @@ namespace Ralnelix.Pages
         /// example, with gaps of 10, 10, 10 and 37 minutes, a reading 37 minutes after its
         /// predecessor is moved to 10 minutes after it.
         /// </summary>
-        private void ValidateTimestamps()
+        internal static void ValidateTimestamps(List<IDisplayLog> results)
         {
             // Validate each download stamp against its peers to ensure integrity.
             for (int i = 0; i < results.Count; i++)
@@ -644,6 +653,8 @@ namespace Ralnelix.Pages
             // tblProgress
             // 
             resources.ApplyResources(this.tblProgress, "tblProgress");
+            this.tblProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblProgress.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tblProgress.Controls.Add(this.progBar, 0, 0);
             this.tblProgress.Controls.Add(this.btnCancel, 1, 0);
             this.tblProgress.Name = "tblProgress";
@@ -663,6 +674,8 @@ namespace Ralnelix.Pages
             // tblInfo
             // 
             resources.ApplyResources(this.tblInfo, "tblInfo");
+            this.tblInfo.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tblInfo.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tblInfo.Controls.Add(this.deviceInfo, 1, 0);
             this.tblInfo.Controls.Add(this.lblSpeedInfo, 0, 0);
             this.tblInfo.Name = "tblInfo";

@@ -86,38 +86,29 @@ namespace Ralnelix.Pages
                             return;
                         }
                     }
-                    uint count = downloader.LogCount;
+                    int count = (int)Math.Min(downloader.LogCount, int.MaxValue);
                     var prog = new Progress<double>(p => this.progBar.Value = (int)(this.progBar.Maximum * Math.Max(0, Math.Min(1, p))));
-                    IAsyncEnumerable<IDisplayLog> downloadTask = null;
-                    // The same choice as the cable route: a date range when the display can stream
-                    // by date, otherwise every log from index 0.
-                    if (downloader is ILogStreamDownloader streamer && count > 0)
+                    IAsyncEnumerable<IDisplayLog> downloadTask = await LogDownload.ChooseLogsAsync(downloader, count, token, prog);
+                    if (downloadTask == null)
                     {
-                        DateTime firstLogDate = (await streamer.GetFirstRecordAsync()).DateTime;
-                        DateTime lastLogDate = (await streamer.GetLastRecordAsync()).DateTime;
-                        if (firstLogDate > lastLogDate)
+                        return;
+                    }
+                    try
+                    {
+                        await foreach (IDisplayLog log in downloadTask)
                         {
-                            (firstLogDate, lastLogDate) = (lastLogDate, firstLogDate);
-                        }
-                        using var wndDetailed = new RalnelixDownloadPromptDetailed { StartDate = firstLogDate, EndDate = lastLogDate, MinDate = firstLogDate, MaxDate = lastLogDate };
-                        if (wndDetailed.ShowDialog(this) != DialogResult.OK)
-                        {
-                            return;
-                        }
-                        if (wndDetailed.DownloadMode == RalnelixDownloadPromptDetailed.EDownloadMode.RangeByDate)
-                        {
-                            downloadTask = streamer.StreamLogsAsync(token, wndDetailed.StartDate, wndDetailed.EndDate, prog);
+                            if (LogDownload.IsPlausible(log))
+                            {
+                                results.Add(log);
+                                this.lblInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, 1, results.Count, count);
+                            }
                         }
                     }
-                    downloadTask ??= downloader.DownloadLogsAsync(token, 0, count, prog);
-
-                    await foreach (IDisplayLog log in downloadTask)
+                    finally
                     {
-                        // Readings dated before 2010 or more than a year ahead are dropped, as on the cable route.
-                        if (log.DateTime.Year >= 2010 && DateTime.Now.AddYears(1) >= log.DateTime)
+                        if (display.FwVersion < new Version(3, 30))
                         {
-                            results.Add(log);
-                            this.lblInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, 1, results.Count, count);
+                            LogDownload.ValidateTimestamps(results);
                         }
                     }
                 }
@@ -163,20 +154,9 @@ namespace Ralnelix.Pages
             {
                 return;
             }
-            var info = new Dictionary<LogFileInfo.EParams, IEnumerable<string>> {
-                { LogFileInfo.EParams.FileDate, new string[] { dateTime.ToString("yyyy-MM-dd") } },
-                { LogFileInfo.EParams.DeviceSerial, new string[] { serialNumber.ToString().PadLeft(7, '0') } }
-            };
             try
             {
-                using (var file = new LogFileWriter(this.dlgSave.FileName, new LogFileInfo(LogFileInfo.EFileType.LogOqde, info), false) { AutoFlush = false })
-                {
-                    foreach (var read in results)
-                    {
-                        file.WriteLine(new Reading { Time = read.DateTime, OilTemp = read.OilTemperature, AmbTemp = read.AmbTemperature, OilCond = read.OilCondition });
-                    }
-                    file.Flush();
-                }
+                LogDownload.Save(this.dlgSave.FileName, dateTime, serialNumber, results);
             }
             catch (Exception reason)
             {
