@@ -12,10 +12,12 @@ using Xunit;
 
 namespace Ralnelix.Tests
 {
-    public class StartupTests
+    public class StartupTests : IDisposable
     {
         // Forms created on the test thread would otherwise install a context that nothing pumps.
         public StartupTests() => WindowsFormsSynchronizationContext.AutoInstall = false;
+
+        public void Dispose() => WindowsFormsSynchronizationContext.AutoInstall = true;
 
         internal static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
