@@ -402,9 +402,8 @@ namespace Ralnelix.Pages
         private void ChkSystemTime_CheckedChanged(object sender, EventArgs e)
         {
             dtpDateTime.Enabled = !chkSystemTime.Checked;
-            // When unchecked, the offset is computed as now minus the picker value, which is the
-            // opposite sign to the one used in DtpDateTime_Leave.
-            display.TimeOffset.Target = chkSystemTime.Checked ? TimeSpan.Zero : DateTime.Now - dtpDateTime.Value;
+            // When unchecked, the offset is the picker value minus now, as in DtpDateTime_Leave.
+            display.TimeOffset.Target = chkSystemTime.Checked ? TimeSpan.Zero : dtpDateTime.Value - DateTime.Now;
         }
 
         private void CmbRatePeriod_SelectedIndexChanged(object sender, EventArgs e)

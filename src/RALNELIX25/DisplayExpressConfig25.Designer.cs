@@ -424,6 +424,7 @@ namespace Ralnelix.RALNELIX25
             // 
             tmrUpdate.Enabled = true;
             tmrUpdate.Interval = 250;
+            tmrUpdate.Tick += TmrUpdate_Tick;
             // 
             // btnHome
             // 
