@@ -35,6 +35,8 @@ namespace Ralnelix.Tests
                 ui.WaitFor<FindSensors>();
                 Ui.Click(ui.Show(new Home()), "BtnCfgOQDe_Click");
                 ui.WaitFor<FindDisplays>();
+                // Leaving the search page closes it, which stops its scan and frees the ports.
+                ui.Show(new Home25());
             }
         }
     }
