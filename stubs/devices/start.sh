@@ -1,5 +1,6 @@
 #!/bin/bash
-# Starts the simulated devices (one socat pty + devsim each); "start.sh restart ttyUSB0" replugs one device.
+# Starts the simulated devices (one socat pty + devsim each); "start.sh restart ttyUSB0" replugs one device
+# (with BOOT_WINDOW=seconds set, its bootloader listens that long after the replug).
 set -e
 HERE=$(cd "$(dirname "$0")" && pwd)
 STUBS=$(dirname "$HERE")
@@ -53,7 +54,7 @@ if [ "$1" = restart ]; then
 	shift
 	for d in "${DEVICES[@]}"; do
 		for n in "$@"; do
-			if [ "${d%%|*}" = "$n" ]; then stop_one "$n"; sleep 0.5; start_one "$n" "${d#*|}"; fi
+			if [ "${d%%|*}" = "$n" ]; then stop_one "$n"; sleep 0.5; start_one "$n" "${d#*|}${BOOT_WINDOW:+ --boot-window $BOOT_WINDOW}"; fi
 		done
 	done
 	exit 0

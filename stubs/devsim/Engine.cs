@@ -29,6 +29,7 @@ namespace DevSim
 		uint caps;
 		int clockOffset;
 		bool bootRequest;
+		string flashedTd;
 		readonly List<ushort[]> logs = new List<ushort[]>();
 		double oilTemp, ambTemp, cond;
 
@@ -151,6 +152,7 @@ namespace DevSim
 			}
 			var j = new JObject { ["kind"] = opt.Kind, ["serial"] = GetU32(inp, InSerial), ["settings"] = set };
 			if (kind == KindDisplayExpress || kind == KindDisplayESP) j["clockOffset"] = clockOffset;
+			if (flashedTd != null) j["td"] = flashedTd;
 			return j;
 		}
 
@@ -159,6 +161,7 @@ namespace DevSim
 			if (opt.State == null || !File.Exists(opt.State)) return;
 			var j = JObject.Parse(File.ReadAllText(opt.State));
 			if (j["clockOffset"] != null) clockOffset = (int)j["clockOffset"];
+			if (j["td"] != null) Bootloader.Apply(opt, flashedTd = (string)j["td"]);
 			var set = j["settings"] as JObject;
 			foreach (var (name, d) in settings)
 			{
@@ -262,6 +265,12 @@ namespace DevSim
 		}
 
 		// ---- Modbus PDU ----
+
+		// A new image from the bootloader: its TD version is reported and kept in the state file.
+		public void Flashed(string td)
+		{
+			lock (sync) { Bootloader.Apply(opt, flashedTd = td); Identify(); Save(); }
+		}
 
 		public bool TakeBootRequest()
 		{

@@ -111,10 +111,10 @@ namespace DevSim
 			var output = Console.OpenStandardOutput();
 			var q = StartReader(input);
 			var buf = new List<byte>();
-			var boot = new BootWindow(o.BootWindow);
+			var boot = new Bootloader(engine, o.BootWindow);
 			while (!q.IsCompleted)
 			{
-				if (engine.TakeBootRequest()) boot = new BootWindow(o.BootWindow > 0 ? o.BootWindow : 10);
+				if (engine.TakeBootRequest()) boot = new Bootloader(engine, o.BootWindow > 0 ? o.BootWindow : 10);
 				if (!q.TryTake(out var chunk, 20))
 				{
 					if (buf.Count > 0)
@@ -202,23 +202,5 @@ namespace DevSim
 		}
 
 		public static string Hex(byte[] b) => BitConverter.ToString(b).Replace('-', ' ');
-	}
-
-	// Hook for the bootloader that a PIC runs right after power-up (--boot-window seconds, or command "enter bootloader").
-	// The bootloader protocol comes with the firmware job; until then the window only swallows what arrives.
-	public class BootWindow
-	{
-		readonly DateTime until;
-		public BootWindow(double seconds)
-		{
-			until = DateTime.UtcNow.AddSeconds(seconds);
-			if (seconds > 0) Program.Log($"bootloader window open for {seconds} s");
-		}
-		public bool Active => DateTime.UtcNow < until;
-		public byte[] Handle(byte[] data)
-		{
-			Program.Log("bootloader window: ignored " + data.Length + " bytes");
-			return null;
-		}
 	}
 }
