@@ -714,8 +714,9 @@ namespace Ralnelix.RALNELIX25
 
         private void FirmwareUpdateFindSensor_Shown(object sender, EventArgs e)
         {
-            // Assumes the page is already hosted in a parent control when it is shown.
-            this.Parent.Text = "BelriMex - Firmware Update Version";
+            // Mono raises Shown while the page is made visible, before the main window adds it, so
+            // the title is set from the message loop, once the page has its parent.
+            PostInvoke(new Action(() => this.Parent.Text = "BelriMex - Firmware Update Version"));
         }
 
         private void GoBackToStart()

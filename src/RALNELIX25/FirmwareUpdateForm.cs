@@ -116,11 +116,11 @@ namespace Ralnelix.RALNELIX25
                     }
                 case clsds30EventArgs.StatusType.FAILED:
                     {
-                        // FAILED events that come before any STARTED are ignored. This lets the
+                        // Write failures that come before any STARTED are ignored. This lets the
                         // one-second timer keep retrying StartSearch while the sensor is still
                         // being replugged. The failure screen only appears once a write has
-                        // actually begun.
-                        if (processSarted)
+                        // actually begun, or when the hex file cannot be parsed.
+                        if (processSarted || e.operation == clsds30EventArgs.OperationType.PARSE)
                         {
                             lblFailed.Visible = true;
                             btnTryAgain.Visible = true;
