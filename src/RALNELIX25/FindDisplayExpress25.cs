@@ -672,6 +672,12 @@ namespace Ralnelix.RALNELIX25
             // Next does nothing until a display has been found.
             if (!(selectedDevice is null))
             {
+                // The next page uses the display's port as soon as it is shown, before this page
+                // is closed, so the closing of this page must leave that port alone.
+                lock (knownPorts)
+                {
+                    knownPorts.Remove(selectedDevice.Port);
+                }
                 DisplayExpressConfig25 displayConfig = new DisplayExpressConfig25(selectedDevice) { TotalPages25 = TotalPages25, CurrentPage25 = CurrentPage25 + 1, PageHeaderText = PageHeaderText, ShowPageCounter = false, ShowPageCounter25 = true, OldVersion = OldVersion};
 
                 RequestPageChange(displayConfig);

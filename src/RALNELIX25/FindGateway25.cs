@@ -227,6 +227,8 @@ namespace Ralnelix.RALNELIX25
             this.lblInstruction1.Visible = false;
             this.pnlNoDeviceFound.Visible = false;
             this.pnlDeviceInfo.Visible = true;
+            // Same green as the designer default, as the other search pages set it.
+            this.lblDeviceFound.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
             this.notFoundTimer.Stop();
         }
 
@@ -252,6 +254,13 @@ namespace Ralnelix.RALNELIX25
 
             // The probes must stop before the read, so that none shares the port with it.
             await this.CancelIoAndWaitAsync().ConfigureAwait(true);
+
+            // The write page takes the port over and opens it when shown, before this page is
+            // closed, so the closing of this page must leave it alone.
+            lock (this.knownPorts)
+            {
+                this.knownPorts.Remove(gateway.Port);
+            }
 
             try
             {
@@ -318,8 +327,8 @@ namespace Ralnelix.RALNELIX25
 
             lock (this.knownPorts)
             {
-                // Only ports still open are disposed; the gateway's port was closed for the write
-                // page.
+                // Only ports still open are disposed; the gateway's port is no longer in the list
+                // once the write page has it.
                 foreach (var port in this.knownPorts)
                     if (port.IsOpen)
                         port.Dispose();

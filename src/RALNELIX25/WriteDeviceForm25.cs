@@ -121,6 +121,7 @@ namespace Ralnelix.RALNELIX25
                 }
                 catch (Exception ex)
                 {
+                    Console.Error.WriteLine("Device write failed with: {0}", ex);
                     if (MessageBox.Show(this.ParentForm, string.Format(Resources.StrDeviceWriteFail, this.deviceNameShort, ex.Message), Resources.StrFailed, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
                         cancelled = true;
                 }
@@ -142,6 +143,9 @@ namespace Ralnelix.RALNELIX25
                 this.progressBar.Value = this.progressBar.Maximum;
                 this.pctComplete.Visible = true;
                 this.btnNext.Visible = true;
+                // The last write of a job is its last page.
+                if (this.EndsJob)
+                    this.CurrentPage25 = this.TotalPages25;
             }
             else
             {
@@ -156,6 +160,12 @@ namespace Ralnelix.RALNELIX25
         {
             this.progressBar.Value = (int)(progress * this.progressBar.Maximum);
         }
+
+        /// <summary>
+        /// True when no device of the kit follows this one.
+        /// </summary>
+        private bool EndsJob => !(this.device is Sensor)
+            || (this.SensorsConfigured + 1 >= this.SensorsToConfigure && !this.ConfigureDisplayExpressAlso && !this.ConfigureGatewayAlso);
 
         /// <summary>
         /// The page after a successful write. A written sensor carries the kit on: the next
