@@ -46,10 +46,12 @@ namespace Ralnelix.Tests
             return device;
         }
 
+        private static T Read<T>(Param<T> setting) => setting.ReadValue().GetAwaiter().GetResult();
+
         private static uint[] GatewayList()
         {
             using (var gateway = Open("/dev/ttyUSB4", p => new Gateway(p)))
-                return gateway.SensorSerialNumbers.ReadValue().GetAwaiter().GetResult();
+                return Read(gateway.SensorSerialNumbers);
         }
 
         [Fact]
@@ -74,8 +76,8 @@ namespace Ralnelix.Tests
             }
             using (var sensor = Open(port, p => new Sensor(p)))
             {
-                Assert.Equal(Sensor.ESerialType.Sense1DisplayExpress, sensor.SerialType.ReadValue().GetAwaiter().GetResult());
-                Assert.Equal(Sensor.EBaudRateRs485.Baud19k2, sensor.BaudRateRs485.ReadValue().GetAwaiter().GetResult());
+                Assert.Equal(Sensor.ESerialType.Sense1DisplayExpress, Read(sensor.SerialType));
+                Assert.Equal(Sensor.EBaudRateRs485.Baud19k2, Read(sensor.BaudRateRs485));
             }
         }
 
