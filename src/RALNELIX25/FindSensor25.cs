@@ -289,7 +289,7 @@ namespace Ralnelix.RALNELIX25
             // Lock access to the list so it isn't changed while we iterate
             lblComportDetected.Visible = true;
             // Ports are added once they are found and are never removed here. The closing handler
-            // disposes all of them.
+            // disposes all of them except the one Next hands on.
             lock (this.knownPorts)
             {
                 // Add port to list of known ports
@@ -759,6 +759,11 @@ namespace Ralnelix.RALNELIX25
         {
             if (selectedDevice != null)
             {
+                // The next page goes on with the sensor's port, so the closing handler must not
+                // dispose it (it may run after that page has started using it).
+                lock (this.knownPorts)
+                    this.knownPorts.Remove(selectedDevice.Port);
+
                 // With LogDataOnly set, the page goes straight to logging. The other flags and the
                 // sensor counters are not passed on.
                 if (LogDataOnly)
