@@ -286,6 +286,14 @@ namespace Ralnelix.RALNELIX25
                 return;
             }
 
+            // A pass still running when the page closed posts its ports after the closing
+            // handler has disposed the list, so such a port is let go here.
+            if (this.srcCancelIo.IsCancellationRequested)
+            {
+                port.Dispose();
+                return;
+            }
+
             // Lock access to the list so it isn't changed while we iterate
             lblComportDetected.Visible = true;
             // Ports are added once they are found and are never removed here. The closing handler
