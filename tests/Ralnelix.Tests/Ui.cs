@@ -29,6 +29,7 @@ namespace Ralnelix.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Main = new RalnelixMain();
             Main.Show();
+            SynchronizationContext.SetSynchronizationContext(new MainContext(Main));
             answerTimer.Tick += (s, e) => AnswerDialogs();
             answerTimer.Start();
             PumpUntil(() => Current != null);
@@ -89,6 +90,16 @@ namespace Ralnelix.Tests
                     form.DialogResult = Answer;
                 }
             }
+        }
+
+        /// <summary>Mono's WindowsFormsSynchronizationContext posts to a control of the first thread that used it.</summary>
+        private sealed class MainContext : SynchronizationContext
+        {
+            private readonly Control main;
+            public MainContext(Control main) => this.main = main;
+            public override void Post(SendOrPostCallback d, object state) => main.BeginInvoke(d, state);
+            public override void Send(SendOrPostCallback d, object state) => main.Invoke(d, state);
+            public override SynchronizationContext CreateCopy() => this;
         }
 
         public void Dispose()
