@@ -35,6 +35,8 @@ namespace Ralnelix.Tests
                 ui.WaitFor<FindSensors>();
                 Ui.Click(ui.Show(new Home()), "BtnCfgOQDe_Click");
                 ui.WaitFor<FindDisplays>();
+                // Closing the search page lets go of the ports for the tests after this one.
+                ui.Show(new Home());
             }
         }
     }
