@@ -111,24 +111,22 @@ namespace Ralnelix.Pages
 
         private async void LogSensor_Load(object sender, EventArgs e)
         {
-            // The RALNELIX25 search page hands the sensor over unread and closes its port as it
-            // closes, so the port is opened and the settings read here. Yielding first lets the
-            // page change, and with it that close, finish.
+            // The RALNELIX25 search page hands the sensor over unread, so the settings are read
+            // here (a sensor the older search page has read is read again), opening the port if
+            // it was closed. Yielding first lets the page change finish.
             await Task.Yield();
-            if (!this.sensor.Port.IsOpen)
+            this.Enabled = false;
+            try
             {
-                this.Enabled = false;
-                try
-                {
+                if (!this.sensor.Port.IsOpen)
                     this.sensor.Port.Open();
-                    await this.sensor.ReadAsync(this.CancelToken, null);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message);
-                }
-                this.Enabled = true;
+                await this.sensor.ReadAsync(this.CancelToken, null);
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            this.Enabled = true;
 
             if (sensor.FilterHysteresis.IsSupported)
             {
