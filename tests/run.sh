@@ -5,14 +5,15 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Ralnelix.Tests -c Release -nologo -v q || exit 1
-export DEVSIM_STATE="$(mktemp -d)" XDG_CONFIG_HOME="$(mktemp -d)"
+# Mono's file dialogs open in the desktop folder and refuse to save while it does not exist.
+export DEVSIM_STATE="$(mktemp -d)" XDG_CONFIG_HOME="$(mktemp -d)" XDG_DESKTOP_DIR="$(mktemp -d)"
 bash stubs/devices/start.sh >/dev/null || exit 1
 trap 'bash stubs/devices/stop.sh >/dev/null' EXIT
 packages="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"
 results="$(mktemp -d)"
 run() {
     LD_PRELOAD="$PWD/stubs/pty/libfakemodem.so" FAKEMODEM_EXCLUSIVE=1 MONO_IOMAP=all \
-        xvfb-run -a -s "-screen 0 1280x1024x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+        timeout -k 10 900 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
         tests/Ralnelix.Tests/bin/Release/net48/Ralnelix.Tests.dll -noshadow -parallel none -xml "$results/$1.xml" "${@:2}"
 }
 if [ $# -gt 0 ]; then
