@@ -122,7 +122,7 @@ namespace Ralnelix
 			}
 			else
 			{
-				olblSerialNumber.Text = Device.SerialNumber.Actual.ToString(Properties.Resources.StrSerialNumberFormat);
+				olblSerialNumber.Text = string.Format(Properties.Resources.StrSerialNumberFormat, Device.SerialNumber.Actual);
 				// Version is shown with two components.
 				olblFwVersion.Text = Device.FwVersion.Actual.ToString(2);
 

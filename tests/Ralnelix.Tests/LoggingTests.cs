@@ -37,6 +37,7 @@ namespace Ralnelix.Tests
 
                 // The search page closed the port and read nothing: the page opens it and reads the smoothing.
                 Ui.PumpUntil(() => (float)Ui.Field(page, "sensorFilterValue") == 3.6f);
+                Assert.Equal(sensor.SerialNumber.Actual.ToString(), ((Label)Ui.Field(Ui.Field(page, "deviceInfo"), "olblSerialNumber")).Text);
                 Ui.Click(page, "BtnStart_Click");
                 Ui.PumpUntil(() => Readings(page).Count >= 2);
                 Assert.Equal(0f, Read(sensor.FilterHysteresis));
