@@ -121,7 +121,6 @@ namespace Ralnelix.RALNELIX25
                 }
                 catch (Exception ex)
                 {
-                    Console.Error.WriteLine("Device write failed with: {0}", ex);
                     if (MessageBox.Show(this.ParentForm, string.Format(Resources.StrDeviceWriteFail, this.deviceNameShort, ex.Message), Resources.StrFailed, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
                         cancelled = true;
                 }

@@ -37,7 +37,7 @@ namespace DevSim
 		public Engine(Options o)
 		{
 			opt = o;
-			rnd = new Random(o.Seed);
+			rnd = new Random();
 			kind = o.Kind switch
 			{
 				"sensor" => KindSensor,
@@ -72,7 +72,6 @@ namespace DevSim
 		{
 			uint c = 0;
 			foreach (var d in defs) c |= 1u << d.Id;
-			if (opt.Caps == "all") return c;
 			if (kind == KindSensor)
 			{
 				if (opt.Fw < new Version(4, 7))
@@ -111,7 +110,6 @@ namespace DevSim
 				hold[DisplayRegs.DisplayUnits.Address] = 1 | 16; // Celsius, TDN
 				float[] a = { 30, 25, -8, -12, 115, 110, -15, -20, 5f, 3.75f, -3.75f, -5f };
 				for (int i = 0; i < 12; i++) PutF32(hold, DisplayRegs.Alerts[i].Address, a[i]);
-				clockOffset = opt.ClockOffset;
 			}
 		}
 

@@ -22,10 +22,7 @@ namespace DevSim
 		public bool NoOilCond;
 		public int TcpPort;
 		public double BootWindow;
-		public string Caps = "fw";
-		public int ClockOffset;
 		public int CrcFault;
-		public int Seed = Environment.TickCount;
 
 		public static Options Parse(string[] args)
 		{
@@ -46,9 +43,6 @@ namespace DevSim
 					case "--no-oil-cond": o.NoOilCond = true; break;
 					case "--tcp-port": o.TcpPort = int.Parse(Next(), CultureInfo.InvariantCulture); break;
 					case "--boot-window": o.BootWindow = double.Parse(Next(), CultureInfo.InvariantCulture); break;
-					case "--caps": o.Caps = Next(); break;
-					case "--clock-offset": o.ClockOffset = int.Parse(Next(), CultureInfo.InvariantCulture); break;
-					case "--seed": o.Seed = int.Parse(Next(), CultureInfo.InvariantCulture); break;
 					case "--fault-crc": o.CrcFault = int.Parse(Next(), CultureInfo.InvariantCulture); break;
 					default: throw new ArgumentException("unknown option " + a);
 				}
@@ -70,7 +64,7 @@ namespace DevSim
 			{
 				Console.Error.WriteLine(e.Message);
 				Console.Error.WriteLine("usage: devsim --kind sensor|express|esp|gateway [--serial N] [--fw a.b.c] [--td 4.052] [--state file.json]\n" +
-					"  [--logs N] [--log-glitches] [--no-oil-cond] [--tcp-port N] [--boot-window s] [--caps all|fw] [--clock-offset s] [--seed N] [--fault-crc N: every Nth reply with a bad CRC]");
+					"  [--logs N] [--log-glitches] [--no-oil-cond] [--tcp-port N] [--boot-window s] [--fault-crc N: every Nth reply with a bad CRC]");
 				return 2;
 			}
 			o.Td ??= o.Kind == "sensor" ? "4.052" : "";
