@@ -94,11 +94,9 @@ namespace Ralnelix.Forms
                 {
                     // Close is posted so it runs after Load has returned. The return skips all
                     // setup when the licence is declined.
-                    IAsyncResult result = null;
-                    result = this.BeginInvoke(new Action(delegate
+                    this.BeginInvoke(new Action(delegate
                     {
                         Close();
-                        this.EndInvoke(result);
                     }));
                     return;
                 }

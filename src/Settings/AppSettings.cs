@@ -8,7 +8,11 @@ namespace Ralnelix.Settings
     /// </summary>
     public class AppSettings
     {
-        public Rectangle ScreenLocation { get; set; }
+        /// <summary>
+        /// The main window's place and size. A first start opens it where the system places it (a
+        /// negative place is not restored), at its designer client size 1185x762 with the frame.
+        /// </summary>
+        public Rectangle ScreenLocation { get; set; } = new Rectangle(-1, -1, 1201, 801);
 
         /// <summary>
         /// Opens the settings dialog once, the first time the home page is shown.

@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common.Units;
@@ -22,11 +24,12 @@ namespace Ralnelix.Tests
         internal static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
 
+        private static readonly string store = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Branding.StrCompany,
+            Properties.Resources.StrDataFolder, Branding.StrSoftwareName, "Eula.rtf");
+
         [Fact]
         public async Task StartJob_RemembersTheAcceptedEulaAndTheSavedSettings()
         {
-            string store = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Branding.StrCompany,
-                Properties.Resources.StrDataFolder, Branding.StrSoftwareName, "Eula.rtf");
             File.Delete(store);
             using (var eula = new Eula())
             {
@@ -44,6 +47,24 @@ namespace Ralnelix.Tests
             Assert.Equal("Fahrenheit", next.TemperatureUnit);
             Assert.Equal(new Version(5, 7), next.DbPromptGen2);
             await Assert.ThrowsAnyAsync<Exception>(() => next.LoadAsync(App.GlobalSettingsSaveFile + ".missing"));
+        }
+
+        [Fact]
+        public void StartJob_DecliningTheEulaEndsTheRunLoopAndStoresNothing()
+        {
+            File.Delete(store);
+            // The splash reads its animation relative to the working directory, as the start command runs it.
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(Splash25).Assembly.Location));
+            var run = new Thread(() =>
+            {
+                var decline = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+                decline.Tick += (s, e) => Application.OpenForms.OfType<Eula>().FirstOrDefault()?.CancelButton?.PerformClick();
+                Application.Run(new Splash25());
+            }) { IsBackground = true };
+            run.SetApartmentState(ApartmentState.STA);
+            run.Start();
+            Assert.True(run.Join(20000));
+            Assert.False(File.Exists(store));
         }
 
         [Fact]
@@ -71,13 +92,18 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void MainWindow_ClampsTheSavedPlaceAndMaximizesANegativeSize()
+        public void MainWindow_FitsAPageFirstClampsTheSavedPlaceAndMaximizesANegativeSize()
         {
             var saved = App.AppSettings.ScreenLocation;
             try
             {
                 using (var main = new RalnelixMain())
                 {
+                    // A first start leaves room for a whole page: 1027x748.
+                    App.AppSettings.ScreenLocation = new AppSettings().ScreenLocation;
+                    Call(main, "WndMain_Shown", main, EventArgs.Empty);
+                    Assert.True(main.ClientSize.Width >= 1027 && main.ClientSize.Height >= 748, main.ClientSize.ToString());
+
                     App.AppSettings.ScreenLocation = new Rectangle(5000, -20, 100, 100);
                     Call(main, "WndMain_Shown", main, EventArgs.Empty);
                     Assert.Equal(main.MinimumSize, main.Size);
