@@ -46,7 +46,7 @@ namespace Ralnelix.Pages
             lblSerial.Text = Properties.Resources.StrSerialNumber;
             lblFwVersion.Text = Properties.Resources.StrFwVersion;
 
-            olblSerial.Text = device.SerialNumber.Actual.ToString(Properties.Resources.StrSerialNumberFormat);
+            olblSerial.Text = string.Format(Properties.Resources.StrSerialNumberFormat, device.SerialNumber.Actual);
             olblFwVersion.Text = device.FwVersion.Actual.ToString(2);
 
             bool error = false;

@@ -98,6 +98,7 @@ namespace Ralnelix.Tests
 
                 var write = ui.WaitFor<WriteDevice<Display>>();
                 Ui.PumpUntil(() => Control<MenuBar>(write, "menuBar").BtnHomeEnabled);
+                Assert.Equal("3000101", Control<Label>(write, "olblSerial").Text);
 
                 var saved = Settings(display);
                 Assert.Equal((int)IHaveBluetooth.EBluetoothConfig.Enabled, (int)saved["BluetoothConfig"] & 1);
@@ -105,6 +106,12 @@ namespace Ralnelix.Tests
                 Assert.Equal(-8.0, (double)saved["NegConditionAlarm"]);
                 Assert.Equal(80.0, (double)saved["PosTemperatureAlarm"]);
                 Assert.Equal(-6.0, (double)saved["NegRateOfCondAlarm"]);
+
+                // Back on the hub the search page has let every port go: each opens again.
+                Ui.Click(write, "MenuBar_HomeClicked");
+                ui.WaitFor<Home>();
+                foreach (var name in Serial.Common.GetPorts())
+                    using (var port = new SerialPort(name)) port.Open();
             }
         }
 
