@@ -107,6 +107,9 @@ namespace Ralnelix.Forms
                     // Removal raises ControlRemoved, which unhooks the handlers before the old
                     // page is closed.
                     this.Controls.Remove(currentPreviousPage);
+                    // Mono does not close a disabled form, as a search page is while it reads the
+                    // device it hands on, and only closing frees the page's other ports.
+                    currentPreviousPage.Enabled = true;
                     currentPreviousPage.Close();
                 }
             }

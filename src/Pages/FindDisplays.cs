@@ -1151,8 +1151,6 @@ namespace Ralnelix.Pages
                 var page = PageFactory(SelectedDevice);
                 page.TotalPages = TotalPages;
                 page.CurrentPage = CurrentPage + 1;
-                // Mono does not close a disabled form, and only closing frees the other ports.
-                Enabled = true;
                 RequestPageChange(page);
             }
             catch (Exception exPageFactory)

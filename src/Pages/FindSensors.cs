@@ -624,8 +624,6 @@ namespace Ralnelix.Pages
                 lock (this.knownPorts)
                     this.knownPorts.Remove(this.SelectedDevice.Port);
 
-                // Mono does not close a disabled form, and only closing frees the other ports.
-                this.Enabled = true;
                 this.RequestPageChange(page);
             }
             catch (Exception ex) {

@@ -24,13 +24,13 @@ namespace Ralnelix.Tests
         internal static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
 
-        private static readonly string store = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Branding.StrCompany,
+        private static readonly string EulaStore = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Branding.StrCompany,
             Properties.Resources.StrDataFolder, Branding.StrSoftwareName, "Eula.rtf");
 
         [Fact]
         public async Task StartJob_RemembersTheAcceptedEulaAndTheSavedSettings()
         {
-            File.Delete(store);
+            File.Delete(EulaStore);
             using (var eula = new Eula())
             {
                 Assert.False(eula.EulaUpToDate);
@@ -52,7 +52,7 @@ namespace Ralnelix.Tests
         [Fact]
         public void StartJob_DecliningTheEulaEndsTheRunLoopAndStoresNothing()
         {
-            File.Delete(store);
+            File.Delete(EulaStore);
             // The splash reads its animation relative to the working directory, as the start command runs it.
             Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(Splash25).Assembly.Location));
             var run = new Thread(() =>
@@ -64,7 +64,7 @@ namespace Ralnelix.Tests
             run.SetApartmentState(ApartmentState.STA);
             run.Start();
             Assert.True(run.Join(20000));
-            Assert.False(File.Exists(store));
+            Assert.False(File.Exists(EulaStore));
         }
 
         [Fact]
