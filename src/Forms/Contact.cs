@@ -33,8 +33,9 @@ namespace Ralnelix.Forms
         //Open Web Browser directly  
         private void browser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
-            // Navigation never happens inside the control; the link goes to the system's default
-            // handler.
+            // Setting DocumentText loads the support text through about:blank, which stays inside
+            // the control; any other link goes to the system's default handler.
+            if (e.Url.AbsoluteUri == "about:blank") { return; }
             e.Cancel = true;
             Process.Start(e.Url.AbsoluteUri);
         }

@@ -245,6 +245,10 @@ namespace Ralnelix.Tests
                 Ui.Pump(500);
                 Assert.True(contact.Visible);
                 Assert.Equal(Properties.Resources.StrContactUs, contact.Text);
+                // Setting the support text navigates to about:blank, which must load in the box.
+                var blank = new WebBrowserNavigatingEventArgs(new Uri("about:blank"), string.Empty);
+                Ui.Call(contact, "browser_Navigating", null, blank);
+                Assert.False(blank.Cancel);
             }
         }
 
