@@ -12,7 +12,7 @@ public class Updater
     // Configuration, read from the program's settings
     private static string VersionUrl => Ralnelix.App.GlobalSettings.UpdateVersionUrl;
     private static string InstallerUrl => Ralnelix.App.GlobalSettings.UpdateInstallerUrl;
-    private const string TempInstallerPath = "BelriMex_Installer.exe";
+    private static string TempInstallerPath => Path.Combine(Path.GetTempPath(), "BelriMex_Installer.exe");
     // MetaData Handling
     public class VersionMetadata
     {

@@ -274,7 +274,8 @@ namespace Ralnelix.Tests
                 }
             });
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            string cwd = Environment.CurrentDirectory;
+            string cwd = Environment.CurrentDirectory, setup = Path.Combine(Path.GetTempPath(), "BelriMex_Installer.exe");
+            File.Delete(setup);
             var settings = App.GlobalSettings;
             try
             {
@@ -282,13 +283,14 @@ namespace Ralnelix.Tests
                 settings.UpdateVersionUrl = $"http://127.0.0.1:{port}/version.json";
                 settings.UpdateInstallerUrl = $"http://127.0.0.1:{port}/setup.exe";
                 Assert.False(Updater.CheckForUpdate());
-                Assert.False(File.Exists("BelriMex_Installer.exe"));
+                Assert.False(File.Exists(setup));
 
                 // Under Mono, starting the downloaded installer fails (it is not executable), so
-                // only the download is checked.
+                // only the download is checked: into the temporary folder, whatever the working one.
                 version = new Version(App.Version.Major, App.Version.Minor + 1).ToString();
                 Updater.CheckForUpdate();
-                Assert.Equal(installer, File.ReadAllBytes("BelriMex_Installer.exe"));
+                Assert.Equal(installer, File.ReadAllBytes(setup));
+                Assert.False(File.Exists("BelriMex_Installer.exe"));
             }
             finally
             {
