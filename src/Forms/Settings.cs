@@ -147,7 +147,12 @@ namespace Ralnelix.Forms
 
             App.GlobalSettings.AllowThirdPartyPorts = chkAllowThirdPartyPorts.Checked;
 
-            await App.GlobalSettings.SaveAsync(App.GlobalSettingsSaveFile);
+            // A failed write is reported and keeps the dialog open, so Save can be tried again.
+            try
+            {
+                await App.GlobalSettings.SaveAsync(App.GlobalSettingsSaveFile);
+            }
+            catch (Exception ex) { MessageBox.Show(this, ex.Message, Resources.StrErrorOccured, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
             // Save has no DialogResult of its own, so the dialog stays open until every awaited
             // step above has finished.

@@ -124,8 +124,8 @@ namespace Ralnelix.Forms
 
             // Create a list of tasks to run
             updates = CheckUpdatesAsync();
-            database = LoadDatabasesAsync();
             settings = LoadSettingsAsync();
+            database = LoadDatabasesAsync();
             registry = Task.Run(UpdateRegistry);
             var tasks = new System.Collections.Generic.List<Task> {
                 updates,
@@ -212,6 +212,9 @@ namespace Ralnelix.Forms
         {
             ///Await all database loads
             await OilDatabase.InitializeAsync().ConfigureAwait(false);
+            // The checks and the save below use the prompt versions of the global settings, so
+            // they wait for the settings to load; saved before, the defaults would overwrite them.
+            await settings.ConfigureAwait(false);
 
             // Both checks start before either is awaited, so they run concurrently.
             var checkGen1 = CheckDatabaseAsync(OilDatabase.DatabaseGen1InstallPath, OilDatabase.UserDatabaseGen1).ConfigureAwait(false);
@@ -318,7 +321,7 @@ namespace Ralnelix.Forms
                     // space-separated argument quoted, e.g. C:\App\ralnelix.exe %1 becomes
                     // "C:\App\ralnelix.exe" "%1". Any exception leaves the value as it was.
                     var location = Assembly.GetExecutingAssembly().Location;
-                    var root = Registry.CurrentUser.OpenSubKey(@"Software\Classes\" + Branding.StrCompanyRegistry + "_RALNELIX.oils" + @"\shell\open\command", true);
+                    using var root = Registry.CurrentUser.OpenSubKey(@"Software\Classes\" + Branding.StrCompanyRegistry + "_RALNELIX.oils" + @"\shell\open\command", true);
                     // DoNotExpandEnvironmentNames keeps %VAR% text literal, so a rewrite does not
                     // bake in expanded paths.
                     string registryVal = (string)root.GetValue(string.Empty, null, RegistryValueOptions.DoNotExpandEnvironmentNames);

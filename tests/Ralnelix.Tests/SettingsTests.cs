@@ -24,11 +24,11 @@ namespace Ralnelix.Tests
         private static string Samples => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "OilDatabase", "Samples");
 
         /// <summary>Runs one of the splash's start-up tasks; they use nothing the splash's constructor sets.</summary>
-        private static void RunSplashTask(string method)
+        private static void RunSplashTask(string method, object splash = null)
         {
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);
-            try { ((Task)Ui.Call(FormatterServices.GetUninitializedObject(typeof(Splash25)), method)).GetAwaiter().GetResult(); }
+            try { ((Task)Ui.Call(splash ?? FormatterServices.GetUninitializedObject(typeof(Splash25)), method)).GetAwaiter().GetResult(); }
             finally { SynchronizationContext.SetSynchronizationContext(context); }
         }
 
@@ -139,6 +139,54 @@ namespace Ralnelix.Tests
                 }
             }
             finally { RestoreUnits(); }
+        }
+
+        [Fact]
+        public void StartUp_DatabaseCheckSavesThePromptVersionsOnlyOnceTheSettingsAreLoaded()
+        {
+            try
+            {
+                App.GlobalSettings.TemperatureUnit = Temperature.Fahrenheit.Word;
+                App.GlobalSettings.DbPromptGen1 = App.GlobalSettings.DbPromptGen2 = new Version(0, 0);
+                App.GlobalSettings.SaveAsync(App.GlobalSettingsSaveFile).GetAwaiter().GetResult();
+                App.GlobalSettings.TemperatureUnit = Temperature.BaseUnit.Word;
+                // At a start the settings file is still being read when the databases are loaded.
+                var splash = FormatterServices.GetUninitializedObject(typeof(Splash25));
+                var settings = Task.Run(async () => { await Task.Delay(1000); await (Task)Ui.Call(splash, "LoadSettingsAsync"); });
+                typeof(Splash25).GetField("settings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(splash, settings);
+                RunSplashTask("LoadDatabasesAsync", splash);
+                settings.GetAwaiter().GetResult();
+                var saved = new GlobalSettings();
+                saved.LoadAsync(App.GlobalSettingsSaveFile).GetAwaiter().GetResult();
+                Assert.Equal(new[] { "Fahrenheit", OilDatabase.UserDatabaseGen2.Version.ToString() }, new[] { saved.TemperatureUnit, saved.DbPromptGen2.ToString() });
+            }
+            finally { RestoreUnits(); }
+        }
+
+        [Fact]
+        public void SettingsDialog_ReportsASettingsFileItCannotWriteAndStaysOpen()
+        {
+            App.AppSettings.PromptSettings = false;
+            string file = App.GlobalSettingsSaveFile;
+            try
+            {
+                // A folder in the file's place cannot be written as a file.
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                using (var ui = new Ui())
+                using (var dialog = new Forms.Settings())
+                {
+                    dialog.Show();
+                    Ui.Click(dialog, "BtnSave_Click");
+                    Ui.PumpUntil(() => ui.Messages.Count == 1);
+                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                }
+            }
+            finally
+            {
+                Directory.Delete(file);
+                RestoreUnits();
+            }
         }
 
         [Fact]
