@@ -194,6 +194,13 @@ namespace Ralnelix.Tests
             }
         }
 
+        [Fact]
+        public void MotEntry_AReadingWithoutAlertStateCountsAsInAir()
+        {
+            var entry = new MotEntry("Oil", 0.5, new Reading { Time = DateTime.Now }, (int)MotEntry.ECond.Warning);
+            Assert.Equal((int)MotEntry.ECond.Warning, entry.WorstCondition);
+        }
+
         /// <summary>Answers every file dialog with the given path and OK while the result is not disposed.</summary>
         private static IDisposable AnswerFileDialogs(string path)
         {
