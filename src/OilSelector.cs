@@ -175,6 +175,9 @@ namespace Ralnelix
             // The grid is rebuilt before listeners are notified, so handlers of ProfileTypeChanged
             // already see the new rows.
             this.LoadDatabase();
+            // An oil of the other generation is no longer in AvailableOils, so it is deselected.
+            if (this.SelectedOil is not null && !this.AvailableOils.Contains(this.SelectedOil))
+                this.SelectedOil = null;
             this.ProfileTypeChanged?.Invoke(this, e);
         }
 

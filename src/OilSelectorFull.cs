@@ -171,6 +171,9 @@ namespace Ralnelix
             // The grid must be rebuilt before listeners hear of the change, so a handler that
             // reads the grid or sets SelectedOil sees rows of the new type.
             LoadDatabase();
+            // An oil of the other type is no longer in AvailableOils, so it is deselected.
+            if (SelectedOil != null && !AvailableOils.Contains(SelectedOil))
+                SelectedOil = null;
 
             // Raise the ProfileTypeChanged event.
             ProfileTypeChanged?.Invoke(this, e);

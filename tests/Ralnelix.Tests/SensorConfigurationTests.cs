@@ -169,12 +169,18 @@ namespace Ralnelix.Tests
             Assert.All(full.AvailableOils, o => Assert.Equal(OilInfo.EProfileType.Gen1, o.ProfileType));
             full.ProfileType = OilInfo.EProfileType.Gen2UserProfile;
             Assert.Same(OilDatabase.UserDatabaseGen2, full.ActiveDatabase);
+            // An oil chosen before the other generation is shown is no longer selected.
+            full.SelectedOil = full.AvailableOils.First();
+            full.ProfileType = OilInfo.EProfileType.Gen1;
+            Assert.Null(full.SelectedOil);
 
             var older = new OilSelector { ProfileType = OilInfo.EProfileType.GEN2 };
             Assert.Same(OilDatabase.UserDatabaseGen2, older.ActiveDatabase);
             Assert.All(older.AvailableOils, o => Assert.Equal(OilInfo.EProfileType.GEN2, o.ProfileType));
+            older.SelectedOil = older.AvailableOils.First();
             older.ProfileType = OilInfo.EProfileType.NOTSET;
             Assert.Empty(older.AvailableOils);
+            Assert.Null(older.SelectedOil);
         }
     }
 }
