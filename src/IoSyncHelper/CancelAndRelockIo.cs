@@ -21,9 +21,10 @@ namespace Ralnelix.IoSyncHelper
             evtReady = evtIoReady ?? throw new ArgumentNullException("evtIoReady");
             if (srcCancelIo == null) throw new ArgumentNullException("srcCancelIo");
 
-            // Locks the old source, then swaps in a new one through the ref, so later callers
-            // cancel this holder's token rather than the previous one.
-            lock (srcCancelIo)
+            // Locks the event every caller of this IO shares (the source itself is replaced), then
+            // swaps in a new source through the ref, so later callers cancel this holder's token
+            // rather than the previous one.
+            lock (evtIoReady)
             {
                 evtReady = evtIoReady;
                 try
