@@ -222,7 +222,16 @@ namespace Ralnelix
                 }
                 else
                 {
-                    NextCustomerConfiguration();
+                    // A preset whose oil the user database lacks is reported, and the page stays.
+                    try
+                    {
+                        NextCustomerConfiguration();
+                    }
+                    catch (InvalidOperationException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                     // Presets already hold an oil, so the oil selector is skipped and the page
                     // counter moves ahead by two.
                     WriteDeviceForm25<Sensor> writeDeviceForm = new WriteDeviceForm25<Sensor>(sensor)
@@ -334,6 +343,8 @@ namespace Ralnelix
             var oil = this.ActiveDatabase.Oils
                 .Where(x => x.OilName == oilName && x.Manufacturer == manufacturer && x.Viscosity.Value == viscosity)
                 .FirstOrDefault();
+            if (oil == null)
+                throw new InvalidOperationException($"{manufacturer} {oilName} {viscosity} is not in the oil database.");
             this.sensor.OilNumber.Target = oil.OilSerial;
             // The polynomial is written only where supported, but the table always receives the
             // profile.
