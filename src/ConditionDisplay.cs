@@ -29,7 +29,7 @@ namespace Ralnelix
         {
             Graphics g = e.Graphics;
 
-            Matrix transform = new Matrix();
+            using Matrix transform = new Matrix();
             transform.Scale(((float)Width - Padding.Horizontal) / Width, ((float)Height - Padding.Vertical) / Height);
             transform.Translate(Padding.Left, Padding.Top);
             g.Transform = transform;

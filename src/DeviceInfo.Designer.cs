@@ -18,6 +18,9 @@ namespace Ralnelix
 				components.Dispose();
 				components = null;
 			}
+			// Unsubscribes from the device, which may outlive this control.
+			if (disposing)
+				Device = null;
 			base.Dispose(disposing);
 		}
 

@@ -119,6 +119,7 @@ namespace Ralnelix
 			{
 				olblSerialNumber.Text = unknownValue;
 				olblFwVersion.Text = unknownValue;
+				imgDevice.Visible = false;
 			}
 			else
 			{

@@ -18,8 +18,17 @@ namespace Ralnelix
 		{
 			FileInfo = new FileInfo(Path);
             reader = new StreamReader(Path, System.Text.Encoding.UTF8);
-			ReadFileHeader();
-			SkipColumnHeaders();
+			// A file that is not a log throws here; its handle is closed before the caller sees it.
+			try
+			{
+				ReadFileHeader();
+				SkipColumnHeaders();
+			}
+			catch
+			{
+				reader.Dispose();
+				throw;
+			}
 		}
 
 		public bool EndOfStream => reader.EndOfStream;

@@ -66,7 +66,7 @@ namespace Ralnelix.Forms
         /// The current page decides whether the app may close. If it is still undisposed after
         /// Close, closing is cancelled and nothing is saved.
         /// </summary>
-        private async void WndMain_FormClosing(object sender, FormClosingEventArgs e)
+        private void WndMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             currentPage.Close();
             if (!currentPage.IsDisposed)
@@ -75,9 +75,12 @@ namespace Ralnelix.Forms
             }
             else
             {
-                // Maximized is stored as size (-1, -1), which Shown reads as "maximize".
-                App.AppSettings.ScreenLocation = new Rectangle(Location, WindowState == FormWindowState.Maximized ? new Size(-1, -1) : Size);
-                await App.AppSettings.SaveAsync(App.AppSettingsSaveFile);
+                // Maximized is stored as size (-1, -1), which Shown reads as "maximize"; a minimized
+                // window stores its normal place and size.
+                Rectangle bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+                App.AppSettings.ScreenLocation = new Rectangle(bounds.Location, WindowState == FormWindowState.Maximized ? new Size(-1, -1) : bounds.Size);
+                // Waited for here, so the process does not end before the file is written.
+                App.AppSettings.SaveAsync(App.AppSettingsSaveFile).Wait();
             }
         }
         private void ShowNextPage(Page nextPage)
