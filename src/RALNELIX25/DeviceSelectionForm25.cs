@@ -57,7 +57,7 @@ namespace Ralnelix.RALNELIX25
             if (InvokeRequired)
             {
                 // We're not in the UI thread, so we need to call BeginInvoke 
-                PostInvoke(new Action<object, EventArgs>(btnTest_Click), new object[] { sender, e });
+                PostInvoke(new Action<object, EventArgs>(btnGatewayKit_Click), new object[] { sender, e });
                 return;
             }
 

@@ -87,7 +87,10 @@ namespace Ralnelix.Tests
             App.AppSettings.PromptSettings = false;
             using (var ui = new Ui())
             {
-                var amount = Next<DeviceAmountSelectForm>(ui, ui.Show(new DeviceSelectionForm25()), "btnGatewayKit_Click");
+                // The kit's handler, run off the UI thread, posts itself to it.
+                var selection = ui.Show(new DeviceSelectionForm25());
+                System.Threading.Tasks.Task.Run(() => Ui.Click(selection, "btnGatewayKit_Click")).Wait();
+                var amount = ui.WaitFor<DeviceAmountSelectForm>();
                 Ui.Call(amount, "btnSensor_Click", Ui.Field(amount, "button25Yellow2"), EventArgs.Empty);
                 var find = ui.WaitFor<FindSensor25>();
                 Assert.Equal(new[] { 2, 10 }, new[] { find.CurrentPage25, find.TotalPages25 });
