@@ -275,7 +275,7 @@ namespace Ralnelix.RALNELIX25
             // 
             // dtpDateTime
             // 
-            dtpDateTime.CustomFormat = "MM/dd/yyyy hh:mm:ss";
+            dtpDateTime.CustomFormat = "MM/dd/yyyy HH:mm:ss";
             dtpDateTime.Font = new System.Drawing.Font("Aptos", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dtpDateTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             dtpDateTime.Location = new System.Drawing.Point(7, 71);

@@ -211,11 +211,11 @@ public partial class DisplayExpressConfig25 : Main25
         // cases.
         if (display is IHaveAlerts displayWithAlerts)
         {
-            if (!display.Port.IsOpen)
-                display.Port.Open();
-
             try
             {
+                if (!display.Port.IsOpen)
+                    display.Port.Open();
+
                 // These reads run one at a time on the same port. ConfigureAwait(true) keeps
                 // execution on the UI thread so the controls can be updated afterwards.
                 await displayWithAlerts.PosConditionWarning.ReadValue().ConfigureAwait(true);
@@ -242,8 +242,8 @@ public partial class DisplayExpressConfig25 : Main25
             }
             catch
             {
-                // A failed read leaves the targets as they were, and the page goes on with those
-                // values.
+                // A port that cannot be opened, or a failed read, leaves the targets as they were,
+                // and the page goes on with those values.
                 return; // No exception implications on this page
             }
             finally

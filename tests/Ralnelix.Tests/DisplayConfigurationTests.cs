@@ -206,6 +206,21 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
+        public void DisplayExpressPageGoesOnWithoutItsPortAndShowsTheClockIn24Hours()
+        {
+            var display = new DisplayExpress(new SerialPort("/dev/ttyUSB9", 115200));
+            using (var ui = new Ui())
+            {
+                // The port cannot be opened: the page fills its controls from the values it has.
+                var page = Show(ui, new DisplayExpressConfig25(display));
+                Assert.Equal(IHaveUnits.EUnits.Celsius | IHaveUnits.EUnits.TanDelta, display.DisplayUnits.Target);
+                var clock = Control<DateTimePicker>(page, "dtpDateTime");
+                clock.Value = DateTime.Today.AddHours(15.5);
+                Assert.Contains(" 15:30:00", clock.Text);
+            }
+        }
+
+        [Fact]
         public void AnOffsetUnderThirtySecondsMeansSystemTime()
         {
             var near = Offline();
