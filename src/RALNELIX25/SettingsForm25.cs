@@ -227,7 +227,15 @@ namespace Ralnelix.RALNELIX25
 
             // The save runs only after both global units have been assigned, so the file never
             // holds a half-updated pair.
-            await App.GlobalSettings.SaveAsync(App.GlobalSettingsSaveFile);
+            try
+            {
+                await App.GlobalSettings.SaveAsync(App.GlobalSettingsSaveFile);
+            }
+            catch (Exception ex)
+            {
+                // A settings file that cannot be written is reported; the chosen units stay in use.
+                MessageBox.Show(ex.Message, Properties.Resources.StrErrorOccured, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnHome_Click(object sender, EventArgs e)
@@ -260,7 +268,7 @@ namespace Ralnelix.RALNELIX25
         {
             if (InvokeRequired)
             {
-                PostInvoke(new Action<object, EventArgs>(btnHome_Click), sender, e);
+                PostInvoke(new Action<object, EventArgs>(btnFirmwareUpdate_Click), sender, e);
                 return;
             }
 

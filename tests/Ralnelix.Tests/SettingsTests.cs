@@ -119,6 +119,28 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
+        public void SettingsPage25_ReportsASettingsFileItCannotWrite()
+        {
+            App.AppSettings.PromptSettings = false;
+            File.Delete(App.GlobalSettingsSaveFile);
+            Directory.CreateDirectory(App.GlobalSettingsSaveFile);
+            try
+            {
+                using (var ui = new Ui())
+                {
+                    ((RadioButton)Ui.Field(ui.Show(new SettingsForm25()), "rdbFahrenheit")).Checked = true;
+                    Ui.PumpUntil(() => ui.Messages.Any(m => m.Contains(App.GlobalSettingsSaveFile)), 10000);
+                    Assert.Same(Temperature.Fahrenheit, Temperature.GlobalUnit);
+                }
+            }
+            finally
+            {
+                Directory.Delete(App.GlobalSettingsSaveFile);
+                RestoreUnits();
+            }
+        }
+
+        [Fact]
         public void UnitWords_SavedAreMappedBackToTheirUnitsAtTheNextStart()
         {
             try
