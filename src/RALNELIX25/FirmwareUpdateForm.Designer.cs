@@ -289,7 +289,7 @@ namespace Ralnelix.RALNELIX25
                 return;
             }
 
-            System.Threading.Thread.Sleep(10000);
+            await System.Threading.Tasks.Task.Delay(10000).ConfigureAwait(true);
             await SetFTC(sensor).ConfigureAwait(true);
 
             sensor.Port.Close();

@@ -370,23 +370,29 @@ namespace Ralnelix.RALNELIX25
             if (!sensor.Port.IsOpen)
                 sensor.Port.Open();
 
-            // Current values are read before targets are set, so each setting has a known starting
-            // value before WriteAsync.
-            await sensor.FilterRollingAvg.ReadValue(cancellationToken).ConfigureAwait(true);
-            await sensor.CalGain.ReadValue(cancellationToken).ConfigureAwait(true);
-            await sensor.SerialNumberWritable.ReadValue(cancellationToken).ConfigureAwait(true);
-            
+            try
+            {
+                // Current values are read before targets are set, so each setting has a known
+                // starting value before WriteAsync.
+                await sensor.FilterRollingAvg.ReadValue(cancellationToken).ConfigureAwait(true);
+                await sensor.CalGain.ReadValue(cancellationToken).ConfigureAwait(true);
+                await sensor.SerialNumberWritable.ReadValue(cancellationToken).ConfigureAwait(true);
 
-            sensor.FilterRollingAvg.Target = 1;
-            // Post-flash defaults: rolling-average filter 1 and calibration gain 343.175.
-            sensor.CalGain.Target = 343.175f;
-            // Convert.ToUInt32 throws OverflowException if newSerialNumber is negative or above
-            // uint.MaxValue. The default of 0 writes serial number 0.
-            sensor.SerialNumberWritable.Target = Convert.ToUInt32(newSerialNumber);
-            // The false argument and ftcProgress are passed straight to the sensor's write.
-            await sensor.WriteAsync(cancellationToken, false, ftcProgress).ConfigureAwait(true);
 
-            sensor.Port.Close();
+                sensor.FilterRollingAvg.Target = 1;
+                // Post-flash defaults: rolling-average filter 1 and calibration gain 343.175.
+                sensor.CalGain.Target = 343.175f;
+                // Convert.ToUInt32 throws OverflowException if newSerialNumber is negative or above
+                // uint.MaxValue. The default of 0 writes serial number 0.
+                sensor.SerialNumberWritable.Target = Convert.ToUInt32(newSerialNumber);
+                // The false argument and ftcProgress are passed straight to the sensor's write.
+                await sensor.WriteAsync(cancellationToken, false, ftcProgress).ConfigureAwait(true);
+            }
+            finally
+            {
+                // Closed on failure too, so a later attempt can open the port again.
+                sensor.Port.Close();
+            }
         }
 
         #endregion
@@ -422,6 +428,9 @@ namespace Ralnelix.RALNELIX25
             // Stops the retry loop, so no further StartSearch attempt fires against a closing
             // form.
             timer1.Stop();
+            // The loader's event is static, so a closed page stops taking it.
+            ds30Loader.clsds30Events.ds30Event -= new ds30Loader.clsds30Events.ds30EventDelegate(
+                          ds30LoaderEventHandler);
         }
     }
 }

@@ -26,8 +26,10 @@ namespace Ralnelix.Tests
             {
                 using (var ui = new Ui())
                 {
-                    // Settings hides its button in 64-bit processes; the handler opens the search page.
-                    Ui.Click(ui.Show(new SettingsForm25()), "btnFirmwareUpdate_Click");
+                    // Settings hides its button in 64-bit processes; the handler, run off the UI
+                    // thread as well, opens the search page.
+                    var settings = ui.Show(new SettingsForm25());
+                    System.Threading.Tasks.Task.Run(() => Ui.Click(settings, "btnFirmwareUpdate_Click")).Wait();
                     var find = ui.WaitFor<FirmwareUpdateFindSensor>();
                     Ui.PumpUntil(() => find.SelectedDevice != null);
                     Ui.Pump(1000);
@@ -52,8 +54,18 @@ namespace Ralnelix.Tests
                     Replug(device, 5);
                     var bar = (ProgressBar)Ui.Field(page, "progressBar");
                     int top = 0;
-                    Ui.PumpUntil(() => (top = Math.Max(top, bar.Value)) >= 0 && ((Control)Ui.Field(page, "lblUpdateComplete")).Visible, 60000);
+                    long last = 0, gap = 0;
+                    var watch = Stopwatch.StartNew();
+                    Ui.PumpUntil(() =>
+                    {
+                        gap = Math.Max(gap, watch.ElapsedMilliseconds - last);
+                        last = watch.ElapsedMilliseconds;
+                        top = Math.Max(top, bar.Value);
+                        return ((Control)Ui.Field(page, "lblUpdateComplete")).Visible;
+                    }, 60000);
                     Assert.Equal(bar.Maximum, top);
+                    // The window keeps answering while the sensor restarts after the flash.
+                    Assert.InRange(gap, 0, 8000);
                 }
                 using (var updated = Open("/dev/" + device))
                 {
@@ -84,9 +96,10 @@ namespace Ralnelix.Tests
         {
             var sensor = new Sensor(new SerialPort("/dev/null"));
             typeof(DeviceBase).GetProperty("TDVersionText", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sensor, td);
+            FirmwareUpdateForm page;
             using (var ui = new Ui())
             {
-                var page = ui.Show(new FirmwareUpdateForm(sensor, downgrade) { ShowPageCounter25 = false });
+                page = ui.Show(new FirmwareUpdateForm(sensor, downgrade) { ShowPageCounter25 = false });
                 Assert.Equal(file, Ui.Field(page, "firmwareFileToUse"));
                 if (label == null)
                     Assert.Contains(ui.Messages, m => m.Contains("Firmware version not supported."));
@@ -96,6 +109,9 @@ namespace Ralnelix.Tests
                     Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "FirmwareVersions", file)));
                 }
             }
+            // The loader's event is static: the closed page no longer takes it.
+            var handlers = (Delegate)typeof(clsds30Events).GetField("ds30Event", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.DoesNotContain(page, handlers?.GetInvocationList().Select(h => h.Target) ?? new object[0]);
         }
 
         [Fact]
