@@ -56,9 +56,21 @@ namespace Ralnelix.Pages
 
         private async void LogDownload_Shown(object sender, EventArgs e)
         {
-            if (!downloader.IsInitialized)
+            try
             {
-                await downloader.InitializeAsync(CancellationToken.None);
+                if (!downloader.IsInitialized)
+                {
+                    await downloader.InitializeAsync(CancellationToken.None);
+                }
+            }
+            catch (Exception reason)
+            {
+                // A failure here would escape this async void handler and end the program.
+                DefaultLogger.Log("Failed to initialise the Oqde log download, reason=" + reason.Message);
+                MessageBox.Show(this, Properties.Resources.StrDeviceCommsFail, Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                display.Dispose();
+                RequestPageChange(new Home());
+                return;
             }
             using (var wndPrompt = new RalnelixDownloadPrompt(downloader))
             {
@@ -80,7 +92,18 @@ namespace Ralnelix.Pages
                 progBar.Minimum = 0;
                 progBar.Maximum = count; // 2023-09-08: Fix index out of bounds exception when OQDE has zero logs made
 
-                IAsyncEnumerable<IDisplayLog> downloadTask = await ChooseLogsAsync(downloader, count, CancelToken, prog);
+                IAsyncEnumerable<IDisplayLog> downloadTask = null;
+                try
+                {
+                    downloadTask = await ChooseLogsAsync(downloader, count, CancelToken, prog);
+                }
+                catch (Exception reason)
+                {
+                    // A failed read of the first or last record leaves no logs to fetch, so the
+                    // page goes home as after a cancelled prompt.
+                    DefaultLogger.Log("Failed to read the Oqde log range, reason=" + reason.Message);
+                    MessageBox.Show(this, Properties.Resources.StrDeviceCommsFail, Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 if (downloadTask == null)
                 {
                     display.Dispose();
@@ -94,7 +117,6 @@ namespace Ralnelix.Pages
                 tmrUpdate.Start();
                 try
                 {
-                    // 2023-09-07: Refactored this bit to assign Begin/End Invoke calls to their own var, it streamlines things a bit.
                     // 2023-09-07: Use IAsyncEnumerable to support the new wired USB logging method! NOTE: Slight slowdown due to new eventargs
                     await foreach (IDisplayLog log in downloadTask.ConfigureAwait(false))
                     {
@@ -110,7 +132,10 @@ namespace Ralnelix.Pages
                             {
                                 graphMaxX = log.DateTime.ToOADate();
                             }
-                            results.Add(log);
+                            lock (results)
+                            {
+                                results.Add(log);
+                            }
                         }
                     }
                 }
@@ -132,7 +157,10 @@ namespace Ralnelix.Pages
                         // the whole download has ended, including after a cancel or a failure.
                         if (display.FwVersion < new Version(3, 30))
                         {
-                            ValidateTimestamps(results);
+                            lock (results)
+                            {
+                                ValidateTimestamps(results);
+                            }
                         }
 
                         // This forces one last full redraw with the repaired timestamps.
@@ -269,14 +297,10 @@ namespace Ralnelix.Pages
                 // 2023-09-07: Wrapped progress callback in its own BeginInvoke as it technically accesses the winforms thread.
                 if (InvokeRequired)
                 {
-                    IAsyncResult r2 = null;
-                    r2 = BeginInvoke(new Action(() =>
-                    {
-                        // The handler runs again on the UI thread, where InvokeRequired is false,
-                        // and so it goes on to the update below.
-                        Progress_ProgressChanged(sender, progPercent);
-                        EndInvoke(r2);
-                    }));
+                    // The handler runs again on the UI thread, where InvokeRequired is false,
+                    // and so it goes on to the update below. A control's BeginInvoke needs no
+                    // EndInvoke.
+                    BeginInvoke(new Action(() => Progress_ProgressChanged(sender, progPercent)));
                     return;
                 }
 
@@ -306,12 +330,7 @@ namespace Ralnelix.Pages
         {
             if (InvokeRequired)
             {
-                IAsyncResult r = null;
-                r = BeginInvoke(new Action(() =>
-                {
-                    TmrUpdate_Tick(sender, e);
-                    EndInvoke(r);
-                }));
+                BeginInvoke(new Action(() => TmrUpdate_Tick(sender, e)));
                 return;
             }
 
@@ -343,18 +362,21 @@ namespace Ralnelix.Pages
                         double clampTempMin = Math.Min(Temperature.MinValue, Temperature.MaxValue), clampTempMax = Math.Max(Temperature.MinValue, Temperature.MaxValue);
 
                         // The list is read here while the download thread may still be adding to
-                        // it.
-                        for (int i = 0; i < results.Count; i++)
+                        // it, so it is locked as the download thread locks it.
+                        lock (results)
                         {
-                            if (!double.IsNaN(results[i].OilCondition.Value))
+                            for (int i = 0; i < results.Count; i++)
                             {
-                                double oilCond = Math.Max(clampCondMin, Math.Min(clampCondMax, results[i].OilCondition.Value));
-                                graph.Series[0].Points.AddXY(results[i].DateTime.ToOADate(), oilCond);
-                            }
-                            if (!double.IsNaN(results[i].OilTemperature.Value))
-                            {
-                                double oilTemp = Math.Max(clampTempMin, Math.Min(clampTempMax, results[i].OilTemperature.Value));
-                                graph.Series[1].Points.AddXY(results[i].DateTime.ToOADate(), oilTemp);
+                                if (!double.IsNaN(results[i].OilCondition.Value))
+                                {
+                                    double oilCond = Math.Max(clampCondMin, Math.Min(clampCondMax, results[i].OilCondition.Value));
+                                    graph.Series[0].Points.AddXY(results[i].DateTime.ToOADate(), oilCond);
+                                }
+                                if (!double.IsNaN(results[i].OilTemperature.Value))
+                                {
+                                    double oilTemp = Math.Max(clampTempMin, Math.Min(clampTempMax, results[i].OilTemperature.Value));
+                                    graph.Series[1].Points.AddXY(results[i].DateTime.ToOADate(), oilTemp);
+                                }
                             }
                         }
 
@@ -390,9 +412,9 @@ namespace Ralnelix.Pages
 
         /// <summary>
         /// Each reading is checked against up to validateWidth readings on each side, seven in all.
-        /// The whole-minute gaps between neighbouring peers are tallied, and any gap that occurs
-        /// most often is taken as valid. If the reading is not one valid gap away from the reading
-        /// before or after it, it is moved to the previous reading plus the smallest such gap. For
+        /// The whole-minute gaps between neighbouring peers are tallied, and any positive gap that
+        /// occurs most often is taken as valid. If the reading is not one valid gap away from the
+        /// reading before or after it, it is moved to the previous reading plus the smallest such gap. For
         /// example, with gaps of 10, 10, 10 and 37 minutes, a reading 37 minutes after its
         /// predecessor is moved to 10 minutes after it.
         /// </summary>
@@ -441,9 +463,9 @@ namespace Ralnelix.Pages
                 {
                     continue;
                 }
-                // select all timestamp differences of highest frequency
+                // select all positive timestamp differences of highest frequency
                 List<int> validDiffs = data
-                    .Where(pair => pair.Value == highestFreq)
+                    .Where(pair => pair.Key > 0 && pair.Value == highestFreq)
                     .OrderBy(pair => pair.Key)
                     .Select(pair => pair.Key)
                     .ToList();

@@ -134,9 +134,29 @@ namespace Ralnelix.Tests
         public void TimestampsOffTheUsualIntervalAreMovedOntoIt()
         {
             var t = new DateTime(2024, 5, 1, 12, 0, 0);
-            var logs = new[] { 0, 10, 20, 57, 40, 50, 60 }.Select(m => (IDisplayLog)new DisplayLog { DateTime = t.AddMinutes(m) }).ToList();
-            LogDownload.ValidateTimestamps(logs);
-            Assert.Equal(new[] { 0, 10, 20, 30, 40, 50, 60 }, logs.Select(l => (int)(l.DateTime - t).TotalMinutes));
+            IEnumerable<int> Validated(params int[] minutes)
+            {
+                var logs = minutes.Select(m => (IDisplayLog)new DisplayLog { DateTime = t.AddMinutes(m) }).ToList();
+                LogDownload.ValidateTimestamps(logs);
+                return logs.Select(l => (int)(l.DateTime - t).TotalMinutes);
+            }
+            Assert.Equal(new[] { 0, 10, 20, 30, 40, 50, 60 }, Validated(0, 10, 20, 57, 40, 50, 60));
+            // Repeated stamps make a zero gap as frequent as the usual one; only the usual one moves a reading.
+            Assert.Equal(new[] { 0, 10, 10, 20, 20, 30, 40 }, Validated(0, 10, 10, 20, 20, 30, 57));
+        }
+
+        [Fact]
+        public void ADisplayThatFailsBeforeTheDownloadLeadsHomeWithAMessage()
+        {
+            App.AppSettings.PromptSettings = false;
+            using (var display = Cable())
+            using (var ui = new Ui())
+            {
+                display.Port.Close();
+                ui.Show(new LogDownload(display));
+                ui.WaitFor<Home>();
+                Assert.Contains(Properties.Resources.StrDeviceCommsFail, Assert.Single(ui.Messages));
+            }
         }
 
         [Fact]
