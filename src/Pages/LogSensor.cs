@@ -96,7 +96,10 @@ namespace Ralnelix.Pages
             {
                 this.components.Dispose();
                 this.evtCancelTokenSource.Cancel();
-                this.evtPollReady?.WaitOne();
+                // A poll read still pending finishes on the UI thread, so messages are pumped
+                // while waiting for it to release the gate.
+                while (!this.evtPollReady.WaitOne(10))
+                    Application.DoEvents();
                 this.evtCancelTokenSource.Dispose();
                 this.evtPollReady.Dispose();
             }
@@ -138,12 +141,13 @@ namespace Ralnelix.Pages
 
         private void LogSensor_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Stop new ticks, cancel any read in progress, and wait for it to release the gate.
-            // Setting the gate again afterwards leaves it free, so a later wait during Dispose
-            // does not block.
+            // Stop new ticks, cancel any read in progress, and wait for it to release the gate,
+            // pumping messages because the read finishes on this thread. Setting the gate again
+            // afterwards leaves it free, so a later wait during Dispose does not block.
             this.tmrPoll.Enabled = false;
             this.evtCancelTokenSource.Cancel();
-            this.evtPollReady.WaitOne();
+            while (!this.evtPollReady.WaitOne(10))
+                Application.DoEvents();
             this.evtPollReady.Set();
         }
 

@@ -60,6 +60,38 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
+        public void LogSensor_LeavingOrDisposingWhileAReadIsPendingDoesNotHang()
+        {
+            App.AppSettings.PromptSettings = false;
+            using (var ui = new Ui())
+            {
+                foreach (bool leave in new[] { true, false })
+                {
+                    var sensor = new Sensor(new SerialPort("/dev/ttyUSB1", 9600));
+                    sensor.Port.Open();
+                    sensor.InitializeAsync(default).GetAwaiter().GetResult();
+                    var page = ui.Show(new LogSensor(sensor));
+                    Ui.PumpUntil(() => sensor.Port.IsOpen && page.Enabled);
+                    Ui.Click(page, "BtnStart_Click");
+                    Ui.PumpUntil(() => Readings(page).Count >= 1);
+                    // The gate is taken while a tick awaits the sensor's reply.
+                    var gate = (System.Threading.AutoResetEvent)Ui.Field(page, "evtPollReady");
+                    Ui.PumpUntil(() => !gate.WaitOne(0) || !gate.Set());
+                    bool hung = false;
+                    using (new System.Threading.Timer(_ => { hung = true; gate.Set(); }, null, 10000, System.Threading.Timeout.Infinite))
+                    {
+                        if (leave)
+                            ui.Show(new Home());
+                        else
+                            page.Dispose();
+                    }
+                    Assert.False(hung);
+                    sensor.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void ViewLog_ChartsConditionAndTemperatureInTheChosenUnits()
         {
             App.AppSettings.PromptSettings = false;
