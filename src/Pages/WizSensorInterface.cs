@@ -190,7 +190,7 @@ namespace Ralnelix.Pages
 			{
 				radDevOqde.Checked = true;
 			}
-			else if (sensor.SerialType.Target == ESerialType.CanOpen && sensor.BaudRateCanbus.Target == EBaudRateCanbus.Kbps125 && (1 <= sensor.NodeId.Target && sensor.NodeId.Target <= numNodesOqtg))
+			else if (BaseSerialType == ESerialType.CanOpen && sensor.BaudRateCanbus.Target == EBaudRateCanbus.Kbps125 && (1 <= sensor.NodeId.Target && sensor.NodeId.Target <= numNodesOqtg))
 			{
 				radDevOqtg.Checked = true;
 			}
@@ -493,12 +493,16 @@ namespace Ralnelix.Pages
 
 		private void TxtSensorName_TextChanged(object sender, EventArgs e)
 		{
-			// Limit is 32 UTF-8 bytes, not characters. Only the last character is removed, and
-			// setting Text raises this handler again, so longer paste trims one character per pass
-			// until it fits.
+			// Limit is 32 UTF-8 bytes, not characters. Characters are removed from the end until
+			// the name fits, so a longer paste is trimmed at once and the message shows once.
 			if (Encoding.UTF8.GetByteCount(txtSensorName.Text) > 32)
 			{
-				txtSensorName.Text = txtSensorName.Text.Remove(txtSensorName.TextLength - 1, 1);
+				string name = txtSensorName.Text;
+				while (Encoding.UTF8.GetByteCount(name) > 32)
+				{
+					name = name.Remove(name.Length - 1, 1);
+				}
+				txtSensorName.Text = name;
 				MessageBox.Show(Properties.Resources.StrMaximumTextLength, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
@@ -817,6 +821,18 @@ namespace Ralnelix.Pages
 		{
 			if (disposing)
 			{
+				// The sensor goes on to the next page, so the handlers attached when shown are
+				// detached here.
+				sensor.SerialType.TargetChanged -= SensorSerialType_TargetChanged;
+				sensor.BaudRateRs485.TargetChanged -= SensorBaud_TargetChanged;
+				sensor.BaudRateCanbus.TargetChanged -= SensorBaud_TargetChanged;
+				sensor.NodeId.TargetChanged -= SensorNodeId_TargetChanged;
+				sensor.MaxOilTemp.TargetChanged -= MaxOilTemp_TargetChanged;
+				sensor.OilLifeDays.TargetChanged -= OilLifeDays_TargetChanged;
+				sensor.OnboardAnalyticsEnabled.TargetChanged -= OnboardAnalytics_TargetChanged;
+				sensor.FilterHysteresis.TargetChanged -= SensorFilterHysteresis_TargetChanged;
+				sensor.PassVariance.TargetChanged -= SensorFilterHysteresis_TargetChanged;
+				sensor.SensorName.TargetChanged -= SensorName_TargetChanged;
 				components?.Dispose();
 			}
 			base.Dispose(disposing);

@@ -210,14 +210,14 @@ namespace Ralnelix.Pages
             {
                 lblEndOfLife.Text = string.Format(Resources.StrFmtEndOfLife, OilCondition.GlobalUnit.Symbol);
 
-                double value = sensor.EndOfLife.Actual.Value;
+                double value = sensor.EndOfLife.Target.Value;
 
                 // The bounds are ordered with Min/Max because OilCondition.MinValue is not assumed
                 // to be below MaxValue in the current unit.
                 numEndOfLife.Minimum = (decimal)Math.Min(OilCondition.MinValue.Value, OilCondition.MaxValue.Value);
                 numEndOfLife.Maximum = (decimal)Math.Max(OilCondition.MinValue.Value, OilCondition.MaxValue.Value);
                 // NumericUpDown throws if Value is outside Minimum..Maximum, so the sensor's
-                // actual end-of-life value is clamped into range first. Setting Value raises
+                // target end-of-life value is clamped into range first. Setting Value raises
                 // ValueChanged, which writes the clamped number back as the Target.
                 numEndOfLife.Value = Math.Min(numEndOfLife.Maximum, Math.Max(numEndOfLife.Minimum, (decimal)value));
             }
@@ -263,6 +263,10 @@ namespace Ralnelix.Pages
         {
             if (disposing)
             {
+                // The sensor outlives this page, so the handlers attached when shown are detached.
+                sensor.EndOfLife.TargetChanged -= SensorEndOfLife_TargetChanged;
+                sensor.OilTable.TargetChanged -= SensorOil_TargetChanged;
+                sensor.OilPolynomial.TargetChanged -= SensorOil_TargetChanged;
                 components?.Dispose();
             }
             base.Dispose(disposing);

@@ -104,6 +104,8 @@ namespace Ralnelix.Pages
                     {
                         lblWriting.Text = Properties.Resources.StrFailed;
                         MessageBox.Show(ParentForm, Properties.Resources.StrDeviceChanged, Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // Another device is attached: nothing is written to it.
+                        break;
                     }
 
                     await device.WriteAsync(System.Threading.CancellationToken.None, false, progress).ConfigureAwait(true);

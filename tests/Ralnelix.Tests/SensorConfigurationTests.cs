@@ -137,6 +137,58 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
+        public void OlderWizardOpensOnItsPresetKeepsTheTargetsAndLetsGoOfTheSensor()
+        {
+            App.AppSettings.PromptSettings = false;
+            LoadDatabases();
+            var sensor = Found("/dev/ttyUSB1");
+            sensor.SerialType.Target = Sensor.ESerialType.CanOpen | Sensor.ESerialType.ArbitraryAddressCapable;
+            sensor.BaudRateCanbus.Target = Sensor.EBaudRateCanbus.Kbps125;
+            sensor.NodeId.Target = 3;
+            double endOfLife = sensor.EndOfLife.Actual.Value + 5;
+            sensor.EndOfLife.Target = new Common.Units.OilCondition(endOfLife);
+            using (var ui = new Ui())
+            {
+                var page = ui.Show(new WizSensorInterface(sensor));
+                Assert.True(Get<RadioButton>(page, "radDevOqtg").Checked);
+                // A pasted name past 32 bytes is cut to fit with one message.
+                Get<TextBox>(page, "txtSensorName").Text = new string('a', 40);
+                Assert.Equal(32, Get<TextBox>(page, "txtSensorName").TextLength);
+                Assert.Single(ui.Messages);
+
+                Ui.Click(page, "Menu_NextClicked");
+                Ui.Click(ui.WaitFor<WizSensorOilSelect>(), "Menu_PrevClicked");
+                ui.WaitFor<WizSensorInterface>();
+                Assert.Equal(endOfLife, sensor.EndOfLife.Target.Value, 3);
+                // The pages left behind are no longer called when the sensor changes.
+                var handlers = typeof(Sensor).GetProperties().Select(p => p.GetValue(sensor))
+                    .Where(v => v != null && v.GetType().IsGenericType && v.GetType().GetGenericTypeDefinition() == typeof(Param<>))
+                    .SelectMany(v => ((Delegate)Ui.Field(v, "TargetChanged"))?.GetInvocationList() ?? new Delegate[0]);
+                Assert.DoesNotContain(handlers, h => h.Target is Form form && form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void OlderWritePageWritesNothingToAnotherDevice()
+        {
+            App.AppSettings.PromptSettings = false;
+            var sensor = Found("/dev/ttyUSB1");
+            byte node = sensor.NodeId.Actual;
+            sensor.NodeId.Target = (byte)(node == 7 ? 8 : 7);
+            // The page was reached with another sensor, whose serial number it shows.
+            sensor.SerialNumber.SetActual(7654321, null);
+            using (var ui = new Ui())
+            {
+                var page = ui.Show(new WriteDevice<Sensor>(sensor));
+                Ui.PumpUntil(() => Get<MenuBar>(page, "menuBar").BtnHomeEnabled);
+                Assert.Equal(Properties.Resources.StrFailed, Get<Label>(page, "lblWriting").Text);
+                Assert.Contains(Properties.Resources.StrDeviceChanged, Assert.Single(ui.Messages));
+            }
+            sensor.Dispose();
+            Assert.Equal(node, Found("/dev/ttyUSB1").NodeId.Actual);
+        }
+
+        [Fact]
         public void LimitsNeedFirmware47()
         {
             Assert.True(StaticStuff.IsVersionAtLeast(4, 7, 4, 7));
