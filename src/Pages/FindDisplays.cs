@@ -450,6 +450,24 @@ namespace Ralnelix.Pages
             return true;
         }
 
+        /// <summary>
+        /// The cancel before a load ends the display scan of every known port, and the port scan
+        /// skips known ports, so scanning resumes by starting each known port's display scan again.
+        /// </summary>
+        private void ScanKnownPorts()
+        {
+            SerialPort[] ports;
+            lock (knownPorts)
+            {
+                ports = knownPorts.Keys.ToArray();
+            }
+
+            foreach (SerialPort port in ports)
+            {
+                DisplayScanComplete?.Invoke(this, port);
+            }
+        }
+
         protected string GenerateDeviceKey(Display device)
         {
             if (Equals(device, null))
@@ -1122,6 +1140,7 @@ namespace Ralnelix.Pages
             // leftover I/O finishes and a new token is issued.
             await CancelIoAndWaitAsync().ConfigureAwait(false);
 
+            ScanKnownPorts();
             await ScanPortsAsync().ConfigureAwait(false);
         }
 
@@ -1175,6 +1194,7 @@ namespace Ralnelix.Pages
 
                 await CancelIoAndWaitAsync().ConfigureAwait(false);
 
+                ScanKnownPorts();
                 await ScanPortsAsync().ConfigureAwait(false);
             }
         }

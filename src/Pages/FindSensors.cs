@@ -311,6 +311,19 @@ namespace Ralnelix.Pages
         }
 
         /// <summary>
+        /// The cancel before a load ends the probe loop of every known port, and the port scan
+        /// skips known ports, so scanning resumes by probing each known port again.
+        /// </summary>
+        private void ScanKnownPorts()
+        {
+            SerialPort[] ports;
+            lock (this.knownPorts)
+                ports = this.knownPorts.ToArray();
+            foreach (var port in ports)
+                this.SensorScanComplete?.Invoke(this, port);
+        }
+
+        /// <summary>
         /// Returns true only when the read finished and DeviceLoadSuccess was raised. A failure is
         /// reported through DeviceLoadError, and cancellation returns false with no event.
         /// </summary>
@@ -602,6 +615,7 @@ namespace Ralnelix.Pages
             // earlier cancellation.
             await this.CancelIoAndWaitAsync().ConfigureAwait(false);
 
+            this.ScanKnownPorts();
             await this.ScanPortsAsync().ConfigureAwait(false);
         }
 
@@ -635,14 +649,18 @@ namespace Ralnelix.Pages
                 await this.CancelIoAndWaitAsync().ConfigureAwait(false);
 
                 // restore connection to currently selected device since we still/maybe haven't switched to its context yet
+                // The factory may have thrown before they were removed, so each is added only if missing.
                 lock (this.knownPorts)
-                    this.knownPorts.Add(this.SelectedDevice.Port);
+                    if (!this.knownPorts.Contains(this.SelectedDevice.Port))
+                        this.knownPorts.Add(this.SelectedDevice.Port);
                 // Adding them back lets the following scan skip the port that is still open and
                 // keep its sensor listed.
                 lock (this.knownSensors)
-                    this.knownSensors.Add(this.SelectedDevice);
+                    if (!this.knownSensors.Contains(this.SelectedDevice))
+                        this.knownSensors.Add(this.SelectedDevice);
 
                 // scan for more ports if available
+                this.ScanKnownPorts();
                 await this.ScanPortsAsync().ConfigureAwait(false);
             }
         }

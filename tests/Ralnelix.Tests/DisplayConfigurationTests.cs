@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Windows.Forms;
 using Common.Units;
 using Newtonsoft.Json.Linq;
@@ -112,6 +113,25 @@ namespace Ralnelix.Tests
                 ui.WaitFor<Home>();
                 foreach (var name in Serial.Common.GetPorts())
                     using (var port = new SerialPort(name)) port.Open();
+            }
+        }
+
+        [Fact]
+        public void SearchGoesOnWatchingItsDisplaysAfterTheNextPageFails()
+        {
+            using (var ui = new Ui())
+            {
+                var find = ui.Show(new FindDisplays(d => throw new NotSupportedException("no page")));
+                Ui.PumpUntil(() => Control<ListBox>(find, "listDevices").Items.Count == 2);
+                Ui.Call(find, "OnMenuBarNextClicked_LoadDevice", null, EventArgs.Empty);
+                Ui.PumpUntil(() => ui.Messages.Count == 1 && find.Enabled);
+                // The other display is unplugged afterwards: the search sees it lost.
+                var known = Control<System.Collections.Generic.List<Display>>(find, "knownDisplays");
+                Display other;
+                lock (known)
+                    other = known.Single(d => d != find.SelectedDevice);
+                other.Port.Close();
+                Ui.PumpUntil(() => { lock (known) return !known.Contains(other); }, 10000);
             }
         }
 
