@@ -40,7 +40,7 @@ namespace Ralnelix.Pages
 			btnCfgOQSx.Text = string.Empty;
 			btnCfgOQDe.Text = string.Empty;
 			btnLogOQSx.Text = string.Empty;
-			btnLogOQSx.Text = string.Empty;
+			btnLogOQDeDownload.Text = string.Empty;
             btnGatewayConfig.Text = string.Empty;
 			btnLogGraph.Text = string.Empty;
 			lblSettings.Text = Properties.Resources.StrApplicationSettings;
@@ -90,11 +90,13 @@ namespace Ralnelix.Pages
 
 		private void BtnLogOQDeDownload_Click(object sender, EventArgs e)
 		{
-			var choice = new Forms.OQDeConnectionOptions();
-			// The choice arrives through this event while ShowDialog blocks; if no option is
-			// raised, nothing happens after the dialog closes.
-			choice.OnResponseChosen += OQDeConnectionOptions_OnResponseChosen;
-			choice.ShowDialog();
+			using (var choice = new Forms.OQDeConnectionOptions())
+			{
+				// The choice arrives through this event while ShowDialog blocks; if no option is
+				// raised, nothing happens after the dialog closes.
+				choice.OnResponseChosen += OQDeConnectionOptions_OnResponseChosen;
+				choice.ShowDialog();
+			}
         }
 
 		private void OQDeConnectionOptions_OnResponseChosen(Forms.OQDeConnectionOptions.OQDEOptionResponse response)
@@ -102,8 +104,10 @@ namespace Ralnelix.Pages
 			switch (response)
 			{
 				case Forms.OQDeConnectionOptions.OQDEOptionResponse.Wifi:
-					var oqdeDiscover = new WifiDownloadDisplayExpress();
-					oqdeDiscover.ShowDialog();
+					using (var oqdeDiscover = new WifiDownloadDisplayExpress())
+					{
+						oqdeDiscover.ShowDialog();
+					}
 					break;
 				case Forms.OQDeConnectionOptions.OQDEOptionResponse.Cable:
 					// Cable download reuses the display search, with the chosen display handed to
