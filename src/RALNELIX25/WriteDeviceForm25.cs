@@ -106,13 +106,14 @@ namespace Ralnelix.RALNELIX25
                         this.deviceBase.Port.Open();
 
                     // A different serial number means another device was plugged in since the
-                    // search; the user is told, and the write goes on as on the older write page.
+                    // search; the user is told, and nothing is written to it, as on the older write page.
                     uint prevSerialNumber = this.device.SerialNumber.Actual;
                     await this.device.SerialNumber.ReadValue(CancellationToken.None).ConfigureAwait(true);
                     if (this.device.SerialNumber.Actual != prevSerialNumber)
                     {
                         this.lblWriting.Text = Resources.StrFailed;
                         MessageBox.Show(this.ParentForm, Resources.StrDeviceChanged, Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
                     }
 
                     await this.deviceBase.WriteAsync(CancellationToken.None, false, progress).ConfigureAwait(true);

@@ -169,23 +169,26 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void OlderWritePageWritesNothingToAnotherDevice()
+        public void WritePagesWriteNothingToAnotherDevice()
         {
             App.AppSettings.PromptSettings = false;
-            var sensor = Found("/dev/ttyUSB1");
-            byte node = sensor.NodeId.Actual;
-            sensor.NodeId.Target = (byte)(node == 7 ? 8 : 7);
-            // The page was reached with another sensor, whose serial number it shows.
-            sensor.SerialNumber.SetActual(7654321, null);
-            using (var ui = new Ui())
+            foreach (bool older in new[] { true, false })
             {
-                var page = ui.Show(new WriteDevice<Sensor>(sensor));
-                Ui.PumpUntil(() => Get<MenuBar>(page, "menuBar").BtnHomeEnabled);
-                Assert.Equal(Properties.Resources.StrFailed, Get<Label>(page, "lblWriting").Text);
-                Assert.Contains(Properties.Resources.StrDeviceChanged, Assert.Single(ui.Messages));
+                var sensor = Found("/dev/ttyUSB1");
+                byte node = sensor.NodeId.Actual;
+                sensor.NodeId.Target = (byte)(node == 7 ? 8 : 7);
+                // The page was reached with another sensor, whose serial number it shows.
+                sensor.SerialNumber.SetActual(7654321, null);
+                using (var ui = new Ui())
+                {
+                    Page page = older ? ui.Show(new WriteDevice<Sensor>(sensor)) : ui.Show(new WriteDeviceForm25<Sensor>(sensor));
+                    Ui.PumpUntil(() => ui.Messages.Count > 0 && (older ? Get<MenuBar>(page, "menuBar").BtnHomeEnabled : Get<Control>(page, "btnHome").Enabled));
+                    Assert.Equal(Properties.Resources.StrFailed, Get<Label>(page, "lblWriting").Text);
+                    Assert.Contains(Properties.Resources.StrDeviceChanged, Assert.Single(ui.Messages));
+                }
+                sensor.Dispose();
+                Assert.Equal(node, Found("/dev/ttyUSB1").NodeId.Actual);
             }
-            sensor.Dispose();
-            Assert.Equal(node, Found("/dev/ttyUSB1").NodeId.Actual);
         }
 
         [Fact]

@@ -119,28 +119,6 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void SettingsPage25_ReportsASettingsFileItCannotWrite()
-        {
-            App.AppSettings.PromptSettings = false;
-            File.Delete(App.GlobalSettingsSaveFile);
-            Directory.CreateDirectory(App.GlobalSettingsSaveFile);
-            try
-            {
-                using (var ui = new Ui())
-                {
-                    ((RadioButton)Ui.Field(ui.Show(new SettingsForm25()), "rdbFahrenheit")).Checked = true;
-                    Ui.PumpUntil(() => ui.Messages.Any(m => m.Contains(App.GlobalSettingsSaveFile)), 10000);
-                    Assert.Same(Temperature.Fahrenheit, Temperature.GlobalUnit);
-                }
-            }
-            finally
-            {
-                Directory.Delete(App.GlobalSettingsSaveFile);
-                RestoreUnits();
-            }
-        }
-
-        [Fact]
         public void UnitWords_SavedAreMappedBackToTheirUnitsAtTheNextStart()
         {
             try
@@ -186,7 +164,7 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void SettingsDialog_ReportsASettingsFileItCannotWriteAndStaysOpen()
+        public void SettingsPages_ReportASettingsFileTheyCannotWrite()
         {
             App.AppSettings.PromptSettings = false;
             string file = App.GlobalSettingsSaveFile;
@@ -196,12 +174,19 @@ namespace Ralnelix.Tests
                 File.Delete(file);
                 Directory.CreateDirectory(file);
                 using (var ui = new Ui())
-                using (var dialog = new Forms.Settings())
                 {
-                    dialog.Show();
-                    Ui.Click(dialog, "BtnSave_Click");
-                    Ui.PumpUntil(() => ui.Messages.Count == 1);
-                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                    ((RadioButton)Ui.Field(ui.Show(new SettingsForm25()), "rdbFahrenheit")).Checked = true;
+                    Ui.PumpUntil(() => ui.Messages.Any(m => m.Contains(file)), 10000);
+                    Assert.Same(Temperature.Fahrenheit, Temperature.GlobalUnit);
+
+                    int seen = ui.Messages.Count;
+                    using (var dialog = new Forms.Settings())
+                    {
+                        dialog.Show();
+                        Ui.Click(dialog, "BtnSave_Click");
+                        Ui.PumpUntil(() => ui.Messages.Count > seen);
+                        Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                    }
                 }
             }
             finally
