@@ -97,13 +97,15 @@ namespace Ralnelix.Forms
                 currentPage = nextPage ?? throw new ArgumentNullException(nameof(nextPage));
                 nextPage.Location = new Point(0, 0);
                 nextPage.Dock = DockStyle.Fill;
-                nextPage.Visible = true;
+                // The page asks for its successor through this event. It is hooked, and the page
+                // added, before the page is shown: Mono raises Shown inside Visible, and a page may
+                // ask from there.
+                nextPage.ChangePage += CurrentPage_ChangePage;
                 // Adding the page raises ControlAdded, which hooks the colour handlers for the
                 // page and all of its children.
                 this.Controls.Add(currentPage);
+                nextPage.Visible = true;
                 nextPage.BringToFront();
-                // The page asks for its successor through this event.
-                nextPage.ChangePage += CurrentPage_ChangePage;
 
                 if (currentPreviousPage != null)
                 {

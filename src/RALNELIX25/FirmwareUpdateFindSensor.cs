@@ -297,6 +297,14 @@ namespace Ralnelix.RALNELIX25
                 PostInvoke(new Action<object, SerialPort>(OnPortFound_UpdateList),sender, port);
                 return;
             }
+
+            // A pass still running when the page closed posts its ports after the closing
+            // handler has disposed the list, so such a port is let go here.
+            if (srcCancelIo.IsCancellationRequested)
+            {
+                port.Dispose();
+                return;
+            }
             lblComportDetected.Visible = true;
 
             // Keep track of the port for subsequent updates

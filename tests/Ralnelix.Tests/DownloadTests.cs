@@ -153,7 +153,8 @@ namespace Ralnelix.Tests
             using (var ui = new Ui())
             {
                 display.Port.Close();
-                ui.Show(new LogDownload(display));
+                // The failure may come while the main window is still showing the page.
+                Ui.Call(ui.Main, "ShowNextPage", new LogDownload(display));
                 ui.WaitFor<Home>();
                 Assert.Contains(Properties.Resources.StrDeviceCommsFail, Assert.Single(ui.Messages));
             }

@@ -99,10 +99,15 @@ namespace Ralnelix.Tests
             FirmwareUpdateForm page;
             using (var ui = new Ui())
             {
-                page = ui.Show(new FirmwareUpdateForm(sensor, downgrade) { ShowPageCounter25 = false });
+                page = new FirmwareUpdateForm(sensor, downgrade) { ShowPageCounter25 = false };
+                Ui.Call(ui.Main, "ShowNextPage", page);
                 Assert.Equal(file, Ui.Field(page, "firmwareFileToUse"));
                 if (label == null)
+                {
                     Assert.Contains(ui.Messages, m => m.Contains("Firmware version not supported."));
+                    // The page goes back to the sensor search.
+                    ui.WaitFor<FirmwareUpdateFindSensor>();
+                }
                 else
                 {
                     Assert.Equal(label, ((Button25Yellow)Ui.Field(page, "btnNext")).LabelText);
