@@ -74,7 +74,7 @@ namespace Ralnelix
         public string Id => Time.ToString("s");
 
         [JsonIgnore]
-        public int WorstCondition => Math.Max(SensorCondition.AlertState.HasValue ? (int) SensorCondition.AlertState.Value : (int) ECond.InAir, VisualCondition);
+        public int WorstCondition => Math.Max(SensorCondition.AlertState.HasValue ? (int)SensorCondition.AlertState.Value : (int)ECond.InAir, VisualCondition);
 
         [JsonIgnore]
         public string Feedback { get; }

@@ -152,7 +152,11 @@ namespace Ralnelix.Forms
             {
                 await App.GlobalSettings.SaveAsync(App.GlobalSettingsSaveFile);
             }
-            catch (Exception ex) { MessageBox.Show(this, ex.Message, Resources.StrErrorOccured, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Resources.StrErrorOccured, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // Save has no DialogResult of its own, so the dialog stays open until every awaited
             // step above has finished.

@@ -106,7 +106,8 @@ namespace Ralnelix.RALNELIX25
                         this.deviceBase.Port.Open();
 
                     // A different serial number means another device was plugged in since the
-                    // search; the user is told, and nothing is written to it, as on the older write page.
+                    // search; the user is told, and nothing is written to it, as on the older write
+                    // page.
                     uint prevSerialNumber = this.device.SerialNumber.Actual;
                     await this.device.SerialNumber.ReadValue(CancellationToken.None).ConfigureAwait(true);
                     if (this.device.SerialNumber.Actual != prevSerialNumber)
