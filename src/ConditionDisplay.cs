@@ -209,8 +209,6 @@ namespace Ralnelix
             }
         }
 
-        #region Component Designer generated code
-
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -251,7 +249,6 @@ namespace Ralnelix
             this.ResumeLayout(false);
         }
 
-        #endregion
         #endregion
     }
 }

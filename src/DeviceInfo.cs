@@ -40,8 +40,8 @@ namespace Ralnelix
 
 			lblSerialNumber.Text = Properties.Resources.StrSerialNumber;
 			lblFwVersion.Text = Properties.Resources.StrFwVersion;
-			olblSerialNumber.Text = "?";
-			olblFwVersion.Text = "?";
+			olblSerialNumber.Text = unknownValue;
+			olblFwVersion.Text = unknownValue;
 
 			// this must be the only way to get tooltips on non-controls
 			// (this is why we have lbl & olbl in the first place)

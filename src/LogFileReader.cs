@@ -54,9 +54,9 @@ namespace Ralnelix
 					return new Reading
 					{
 						Time = DateTime.Parse($"{parts[2]} {parts[3]}"),
-						OilTemp = new Temperature((double)float.Parse(parts[6]), Temperature.BaseUnit),
-						AmbTemp = new Temperature((double)float.Parse(parts[7]), Temperature.BaseUnit),
-						OilCond = new OilCondition((double)float.Parse(parts[8]), OilCondition.BaseUnit),
+						OilTemp = new Temperature(float.Parse(parts[6]), Temperature.BaseUnit),
+						AmbTemp = new Temperature(float.Parse(parts[7]), Temperature.BaseUnit),
+						OilCond = new OilCondition(float.Parse(parts[8]), OilCondition.BaseUnit),
 					};
 
 				// Column 0 is the numeric timestamp; column 1 holds the readable time used here.
@@ -94,7 +94,7 @@ namespace Ralnelix
 					Time = time,
 					OilTemp = temperature,
 					AmbTemp = temperature,
-					OilCond = new OilCondition((double)float.Parse(parts[4]), OilCondition.BaseUnit),
+					OilCond = new OilCondition(float.Parse(parts[4]), OilCondition.BaseUnit),
 				};
 			}
 			catch (Exception ex)

@@ -42,7 +42,7 @@ namespace Ralnelix
             if (LogFileInfo.FileType == LogFileInfo.EFileType.LogProduction)
             {
                 // The index column is always 0; the reader skips it by position.
-                sb.Append($"0\t"); // Index
+                sb.Append("0\t"); // Index
             }
 
 			sb.Append($"{value.TimeStamp2000}");

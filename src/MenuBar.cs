@@ -107,11 +107,11 @@ namespace Ralnelix
             // reachable through previousParent. Without the unsubscribe, a former parent would
             // keep this bar referenced and keep rescaling it.
             if (previousParent != null)
-                previousParent.FontChanged -= Parent_FontChagned;
+                previousParent.FontChanged -= Parent_FontChanged;
 
             if (Parent != null)
                 //make sure to change size when the parent font is changed
-                Parent.FontChanged += Parent_FontChagned;
+                Parent.FontChanged += Parent_FontChanged;
 
             // This must be updated last, after both handler changes, so that the next parent
             // change detaches from the right control.
@@ -132,7 +132,7 @@ namespace Ralnelix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Parent_FontChagned(object sender, EventArgs e)
+        private void Parent_FontChanged(object sender, EventArgs e)
         {
             UpdateFont();
         }
@@ -221,7 +221,7 @@ namespace Ralnelix
         /// </summary>
         [Browsable(false)]
         [DefaultValue(null)]
-        [Description("Images to be shown on the `Prev` button.")]
+        [Description("Images to be shown on the `Next` button.")]
         public StyledButtonImages BtnNextImages
         {
             get => btnNext.Images;

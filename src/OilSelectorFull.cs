@@ -35,7 +35,7 @@ namespace Ralnelix
 
         public event System.EventHandler ProfileTypeChanged;
 
-        private void OilSelector_Loaded(object sender, System.EventArgs e)
+        private void OilSelectorFull_Loaded(object sender, System.EventArgs e)
         {
 
             SetFont();
@@ -45,10 +45,10 @@ namespace Ralnelix
             tblFilters.ColumnStyles[8].Width = 15;
 
             // Initialize the grid to be sorting by manufacturer
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColManufacturer && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColManufacturer, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColManufacturer && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColManufacturer, sortDirection);
         }
-        private void OilSelector_FontChanged(object sender, System.EventArgs e)
+        private void OilSelectorFull_FontChanged(object sender, System.EventArgs e)
         {
             SetFont();
         }
@@ -123,7 +123,7 @@ namespace Ralnelix
                 }
                 else
                     throw new ArgumentException(
-                        $"Must be a valid profile type"
+                        "Must be a valid profile type"
                     );
             }
         }
@@ -272,85 +272,85 @@ namespace Ralnelix
         {
             // A second click on the same heading reverses the order, and a click on a different
             // heading starts ascending. The other seven header handlers follow the same rule.
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColManufacturer && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColManufacturer, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColManufacturer && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColManufacturer, sortDirection);
             // All arrows and colours are reset before this heading is marked, so only one heading
             // shows the sort state at a time.
             RemoveSortingColor();
             lblManufacturer.ForeColor = System.Drawing.Color.FromArgb(255, 230, 4);
             // The text stays ▼ for ascending and switches to ▲ for descending. RemoveSortingColor
             // turns any ▲ back into ▼ on the next click.
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblManufacturer.Text = lblManufacturer.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblOilName_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColOilName && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColOilName, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColOilName && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColOilName, sortDirection);
             RemoveSortingColor();
             lblOilName.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblOilName.Text = lblOilName.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblViscosity_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColViscosity && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColViscosity, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColViscosity && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColViscosity, sortDirection);
             RemoveSortingColor();
             lblViscosity.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblViscosity.Text = lblViscosity.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblApplication_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColApplication && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColApplication, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColApplication && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColApplication, sortDirection);
             RemoveSortingColor();
             lblApplication.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblApplication.Text = lblApplication.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblMinTemp_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColMinTemp && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColMinTemp, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColMinTemp && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColMinTemp, sortDirection);
             RemoveSortingColor();
             lblMinTemp.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblMinTemp.Text = lblMinTemp.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblMaxTemp_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColMaxTemp && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColMaxTemp, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColMaxTemp && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColMaxTemp, sortDirection);
             RemoveSortingColor();
             lblMaxTemp.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblMaxTemp.Text = lblMaxTemp.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblLastUpdated_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColLastUpdated && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColLastUpdated, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColLastUpdated && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColLastUpdated, sortDirection);
             RemoveSortingColor();
             lblLastUpdated.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblLastUpdated.Text = lblLastUpdated.Text.Replace(downArrowString, upArrowString);
         }
 
         private void LblOilType_Click(object sender, EventArgs e)
         {
-            System.ComponentModel.ListSortDirection LSDDirection = (gridOils.SortedColumn == gridOilsColOilType && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            gridOils.Sort(gridOilsColOilType, LSDDirection);
+            System.ComponentModel.ListSortDirection sortDirection = (gridOils.SortedColumn == gridOilsColOilType && gridOils.SortOrder == SortOrder.Ascending) ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            gridOils.Sort(gridOilsColOilType, sortDirection);
             RemoveSortingColor();
             lblOilType.ForeColor = Color.FromArgb(255, 230, 4);
-            if (LSDDirection != ListSortDirection.Ascending)
+            if (sortDirection != ListSortDirection.Ascending)
                 lblOilType.Text = lblOilType.Text.Replace(downArrowString, upArrowString);
         }
 
@@ -378,141 +378,141 @@ namespace Ralnelix
         /// </summary>
         private void Filter()
         {
-            List<string> man = new List<string>();
-            List<string> onm = new List<string>();
-            List<Viscosity> vis = new List<Viscosity>();
-            List<string> app = new List<string>();
-            List<double> mnt = new List<double>();
-            List<double> mxt = new List<double>();
-            List<string> typ = new List<string>();
+            List<string> manufacturers = new List<string>();
+            List<string> oilNames = new List<string>();
+            List<Viscosity> viscosities = new List<Viscosity>();
+            List<string> applications = new List<string>();
+            List<double> minTemps = new List<double>();
+            List<double> maxTemps = new List<double>();
+            List<string> oilTypes = new List<string>();
             foreach (DataGridViewRow candidate in gridOils.Rows)
             {
-                string candidateMan = (string)candidate.Cells[nameof(gridOilsColManufacturer)].Value;
-                string candidateOnm = (string)candidate.Cells[nameof(gridOilsColOilName)].Value;
-                Viscosity candidateVis = (Viscosity)candidate.Cells[nameof(gridOilsColViscosity)].Value;
-                string candidateApp = (string)candidate.Cells[nameof(gridOilsColApplication)].Value;
-                Temperature candidateMnt = (Temperature)candidate.Cells[nameof(gridOilsColMinTemp)].Value;
-                Temperature candidateMxt = (Temperature)candidate.Cells[nameof(gridOilsColMaxTemp)].Value;
+                string candidateManufacturer = (string)candidate.Cells[nameof(gridOilsColManufacturer)].Value;
+                string candidateOilName = (string)candidate.Cells[nameof(gridOilsColOilName)].Value;
+                Viscosity candidateViscosity = (Viscosity)candidate.Cells[nameof(gridOilsColViscosity)].Value;
+                string candidateApplication = (string)candidate.Cells[nameof(gridOilsColApplication)].Value;
+                Temperature candidateMinTemp = (Temperature)candidate.Cells[nameof(gridOilsColMinTemp)].Value;
+                Temperature candidateMaxTemp = (Temperature)candidate.Cells[nameof(gridOilsColMaxTemp)].Value;
                 string typeCandidate = (string)candidate.Cells[nameof(gridOilsColOilType)].Value;
                 // The text filters are case-insensitive substring matches, so an empty box matches
                 // every row. The temperature boxes compare numbers instead. For a min box of 10, a
                 // row with MinTemp 5 stays and one with 15 is hidden. A box that is not a number
                 // is ignored.
                 candidate.Visible =
-                    candidateMan.ToLower().Contains(cmbManufacturer.Text.ToLower()) &&
-                    candidateOnm.ToLower().Contains(cmbOilName.Text.ToLower()) &&
-                    candidateVis.Value.ToLower().Contains(cmbViscosity.Text.ToLower()) &&
-                    candidateApp.ToLower().Contains(cmbApplication.Text.ToLower()) &&
-                    candidateMnt.Value <= (double.TryParse(cmbMinTemp.Text, out double minTempValue) ? minTempValue : double.PositiveInfinity) &&
-                    candidateMxt.Value >= (double.TryParse(cmbMaxTemp.Text, out double maxTempValue) ? maxTempValue : double.NegativeInfinity) &&
+                    candidateManufacturer.ToLower().Contains(cmbManufacturer.Text.ToLower()) &&
+                    candidateOilName.ToLower().Contains(cmbOilName.Text.ToLower()) &&
+                    candidateViscosity.Value.ToLower().Contains(cmbViscosity.Text.ToLower()) &&
+                    candidateApplication.ToLower().Contains(cmbApplication.Text.ToLower()) &&
+                    candidateMinTemp.Value <= (double.TryParse(cmbMinTemp.Text, out double minTempValue) ? minTempValue : double.PositiveInfinity) &&
+                    candidateMaxTemp.Value >= (double.TryParse(cmbMaxTemp.Text, out double maxTempValue) ? maxTempValue : double.NegativeInfinity) &&
                     typeCandidate.ToLower().Contains(cmbOilType.Text.ToLower());
                 if (candidate.Visible)
                 {
                     // Names that differ only in case count as one list entry. The first casing
                     // found among the visible rows is the one kept.
-                    StringComparer cmparer = StringComparer.InvariantCultureIgnoreCase;
-                    if (!man.Contains(candidateMan, cmparer))
-                        man.Add(candidateMan);
-                    if (!onm.Contains(candidateOnm, cmparer))
-                        onm.Add(candidateOnm);
-                    if (!vis.Contains(candidateVis))
-                        vis.Add(candidateVis);
-                    if (!app.Contains(candidateApp, cmparer))
-                        app.Add(candidateApp);
-                    if (!mnt.Contains((double)candidateMnt))
-                        mnt.Add((double)candidateMnt);
-                    if (!mxt.Contains((double)candidateMxt))
-                        mxt.Add((double)candidateMxt);
-                    if (!typ.Contains(typeCandidate))
-                        typ.Add(typeCandidate);
+                    StringComparer comparer = StringComparer.InvariantCultureIgnoreCase;
+                    if (!manufacturers.Contains(candidateManufacturer, comparer))
+                        manufacturers.Add(candidateManufacturer);
+                    if (!oilNames.Contains(candidateOilName, comparer))
+                        oilNames.Add(candidateOilName);
+                    if (!viscosities.Contains(candidateViscosity))
+                        viscosities.Add(candidateViscosity);
+                    if (!applications.Contains(candidateApplication, comparer))
+                        applications.Add(candidateApplication);
+                    if (!minTemps.Contains((double)candidateMinTemp))
+                        minTemps.Add((double)candidateMinTemp);
+                    if (!maxTemps.Contains((double)candidateMaxTemp))
+                        maxTemps.Add((double)candidateMaxTemp);
+                    if (!oilTypes.Contains(typeCandidate))
+                        oilTypes.Add(typeCandidate);
                 }
             }
             // The items are copied first because the loop removes entries, and removing from Items
             // while enumerating it would fail.
-            object[] cmbm = new object[cmbManufacturer.Items.Count];
-            cmbManufacturer.Items.CopyTo(cmbm, 0);
-            foreach (object cMo in cmbm)
+            object[] manufacturerItems = new object[cmbManufacturer.Items.Count];
+            cmbManufacturer.Items.CopyTo(manufacturerItems, 0);
+            foreach (object item in manufacturerItems)
             {
-                if (!man.Contains(cMo))
-                    cmbManufacturer.Items.Remove(cMo);
+                if (!manufacturers.Contains(item))
+                    cmbManufacturer.Items.Remove(item);
             }
             // The boxes are sorted, so added values take their place in order and the rows do not
             // need to be sorted here.
-            foreach (string mConsider in man)
+            foreach (string mConsider in manufacturers)
             {
                 if (!cmbManufacturer.Items.Contains(mConsider))
                     cmbManufacturer.Items.Add(mConsider);
             }
-            object[] cmbo = new object[cmbOilName.Items.Count];
-            cmbOilName.Items.CopyTo(cmbo, 0);
-            foreach (object cOo in cmbo)
+            object[] oilNameItems = new object[cmbOilName.Items.Count];
+            cmbOilName.Items.CopyTo(oilNameItems, 0);
+            foreach (object item in oilNameItems)
             {
-                if (!onm.Contains(cOo))
-                    cmbOilName.Items.Remove(cOo);
+                if (!oilNames.Contains(item))
+                    cmbOilName.Items.Remove(item);
             }
-            foreach (string oConsider in onm)
+            foreach (string oConsider in oilNames)
             {
                 if (!cmbOilName.Items.Contains(oConsider))
                     cmbOilName.Items.Add(oConsider);
             }
-            object[] cmbv = new object[cmbViscosity.Items.Count];
-            cmbViscosity.Items.CopyTo(cmbv, 0);
-            foreach (object cVo in cmbv)
+            object[] viscosityItems = new object[cmbViscosity.Items.Count];
+            cmbViscosity.Items.CopyTo(viscosityItems, 0);
+            foreach (object item in viscosityItems)
             {
-                if (!vis.Contains(cVo))
-                    cmbViscosity.Items.Remove(cVo);
+                if (!viscosities.Contains(item))
+                    cmbViscosity.Items.Remove(item);
             }
-            foreach (Viscosity vConsider in vis)
+            foreach (Viscosity vConsider in viscosities)
             {
                 if (!cmbViscosity.Items.Contains(vConsider))
                     cmbViscosity.Items.Add(vConsider);
             }
-            object[] cmba = new object[cmbApplication.Items.Count];
-            cmbApplication.Items.CopyTo(cmba, 0);
-            foreach (object cAo in cmba)
+            object[] applicationItems = new object[cmbApplication.Items.Count];
+            cmbApplication.Items.CopyTo(applicationItems, 0);
+            foreach (object item in applicationItems)
             {
-                if (!app.Contains(cAo))
-                    cmbApplication.Items.Remove(cAo);
+                if (!applications.Contains(item))
+                    cmbApplication.Items.Remove(item);
             }
-            foreach (string aConsider in app)
+            foreach (string aConsider in applications)
             {
                 if (!cmbApplication.Items.Contains(aConsider))
                     cmbApplication.Items.Add(aConsider);
             }
-            object[] cmbmin = new object[cmbMinTemp.Items.Count];
-            cmbMinTemp.Items.CopyTo(cmbmin, 0);
-            foreach (object cMNTo in cmbmin)
+            object[] minTempItems = new object[cmbMinTemp.Items.Count];
+            cmbMinTemp.Items.CopyTo(minTempItems, 0);
+            foreach (object item in minTempItems)
             {
                 // The min and max temperature lists hold doubles, so every item in these two boxes
                 // must be a double or this cast throws.
-                if (!mnt.Contains((double)cMNTo))
-                    cmbMinTemp.Items.Remove(cMNTo);
+                if (!minTemps.Contains((double)item))
+                    cmbMinTemp.Items.Remove(item);
             }
-            foreach (double mnConsider in mnt)
+            foreach (double mnConsider in minTemps)
             {
                 if (!cmbMinTemp.Items.Contains(mnConsider))
                     cmbMinTemp.Items.Add(mnConsider);
             }
-            object[] cmbmax = new object[cmbMaxTemp.Items.Count];
-            cmbMaxTemp.Items.CopyTo(cmbmax, 0);
-            foreach (object cMXTo in cmbmax)
+            object[] maxTempItems = new object[cmbMaxTemp.Items.Count];
+            cmbMaxTemp.Items.CopyTo(maxTempItems, 0);
+            foreach (object item in maxTempItems)
             {
-                if (!mxt.Contains((double)cMXTo))
-                    cmbMaxTemp.Items.Remove(cMXTo);
+                if (!maxTemps.Contains((double)item))
+                    cmbMaxTemp.Items.Remove(item);
             }
-            foreach (double mxConsider in mxt)
+            foreach (double mxConsider in maxTemps)
             {
                 if (!cmbMaxTemp.Items.Contains(mxConsider))
                     cmbMaxTemp.Items.Add(mxConsider);
             }
-            object[] cmbType = new object[cmbOilType.Items.Count];
-            cmbOilType.Items.CopyTo(cmbType, 0);
-            foreach (object cTEo in cmbType)
+            object[] oilTypeItems = new object[cmbOilType.Items.Count];
+            cmbOilType.Items.CopyTo(oilTypeItems, 0);
+            foreach (object item in oilTypeItems)
             {
-                if (!typ.Contains(cTEo))
-                    cmbOilType.Items.Remove(cTEo);
+                if (!oilTypes.Contains(item))
+                    cmbOilType.Items.Remove(item);
             }
-            foreach (string tConsider in typ)
+            foreach (string tConsider in oilTypes)
             {
                 if (!cmbOilType.Items.Contains(tConsider))
                     cmbOilType.Items.Add(tConsider);
@@ -781,8 +781,8 @@ namespace Ralnelix
             DoubleBuffered = true;
             Name = "OilSelectorFull";
             Size = new Size(584, 418);
-            Load += OilSelector_Loaded;
-            FontChanged += OilSelector_FontChanged;
+            Load += OilSelectorFull_Loaded;
+            FontChanged += OilSelectorFull_FontChanged;
             tblFilters.ResumeLayout(false);
             tblFilters.PerformLayout();
             ((ISupportInitialize)gridOils).EndInit();

@@ -30,10 +30,10 @@ namespace Ralnelix
         {
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.lblHeader = new System.Windows.Forms.Label();
-            this.button251 = new Ralnelix.RALNELIX25.Button25();
+            this.btnHome = new Ralnelix.RALNELIX25.Button25();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.btnBack = new Ralnelix.RALNELIX25.Button25();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlCommunication = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
             this.cmbBaud = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -58,7 +58,7 @@ namespace Ralnelix
             this.pnlLeft.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.pnlCommunication.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNodeID)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pctLoading)).BeginInit();
             this.pnlAdvancedConfiguration.SuspendLayout();
@@ -69,12 +69,12 @@ namespace Ralnelix
             // 
             // pnlLeft
             // 
-            this.pnlLeft.Controls.Add(this.button251);
+            this.pnlLeft.Controls.Add(this.btnHome);
             this.pnlLeft.Controls.Add(this.pictureBox4);
             this.pnlLeft.Controls.Add(this.btnBack);
             this.pnlLeft.Controls.SetChildIndex(this.btnBack, 0);
             this.pnlLeft.Controls.SetChildIndex(this.pictureBox4, 0);
-            this.pnlLeft.Controls.SetChildIndex(this.button251, 0);
+            this.pnlLeft.Controls.SetChildIndex(this.btnHome, 0);
             // 
             // pictureBox3
             // 
@@ -97,15 +97,15 @@ namespace Ralnelix
             this.lblHeader.TabIndex = 6;
             this.lblHeader.Text = "SENSE1 Configuration";
             // 
-            // button251
+            // btnHome
             // 
-            this.button251.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
-            this.button251.LabelText = "Home";
-            this.button251.Location = new System.Drawing.Point(25, 239);
-            this.button251.Name = "button251";
-            this.button251.Size = new System.Drawing.Size(184, 52);
-            this.button251.TabIndex = 12;
-            this.button251.Click += new System.EventHandler(this.btnHome_Click);
+            this.btnHome.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
+            this.btnHome.LabelText = "Home";
+            this.btnHome.Location = new System.Drawing.Point(25, 239);
+            this.btnHome.Name = "btnHome";
+            this.btnHome.Size = new System.Drawing.Size(184, 52);
+            this.btnHome.TabIndex = 12;
+            this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
             // 
             // pictureBox4
             // 
@@ -128,24 +128,24 @@ namespace Ralnelix
             this.btnBack.Visible = false;
             this.btnBack.Click += new System.EventHandler(this.btnHome_Click);
             // 
-            // panel1
+            // pnlCommunication
             // 
-            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel1.Controls.Add(this.label3);
-            this.panel1.Controls.Add(this.cmbBaud);
-            this.panel1.Controls.Add(this.label2);
-            this.panel1.Controls.Add(this.label1);
-            this.panel1.Controls.Add(this.txtNodeID);
-            this.panel1.Controls.Add(this.chkSelfStarting);
-            this.panel1.Controls.Add(this.rdbCanOpen);
-            this.panel1.Controls.Add(this.rdbJ1939);
-            this.panel1.Controls.Add(this.rdbModbus);
-            this.panel1.Controls.Add(this.rdbPeltaren);
-            this.panel1.Enabled = false;
-            this.panel1.Location = new System.Drawing.Point(281, 128);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(734, 221);
-            this.panel1.TabIndex = 8;
+            this.pnlCommunication.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pnlCommunication.Controls.Add(this.label3);
+            this.pnlCommunication.Controls.Add(this.cmbBaud);
+            this.pnlCommunication.Controls.Add(this.label2);
+            this.pnlCommunication.Controls.Add(this.label1);
+            this.pnlCommunication.Controls.Add(this.txtNodeID);
+            this.pnlCommunication.Controls.Add(this.chkSelfStarting);
+            this.pnlCommunication.Controls.Add(this.rdbCanOpen);
+            this.pnlCommunication.Controls.Add(this.rdbJ1939);
+            this.pnlCommunication.Controls.Add(this.rdbModbus);
+            this.pnlCommunication.Controls.Add(this.rdbPeltaren);
+            this.pnlCommunication.Enabled = false;
+            this.pnlCommunication.Location = new System.Drawing.Point(281, 128);
+            this.pnlCommunication.Name = "pnlCommunication";
+            this.pnlCommunication.Size = new System.Drawing.Size(734, 221);
+            this.pnlCommunication.TabIndex = 8;
             // 
             // label3
             // 
@@ -449,7 +449,7 @@ namespace Ralnelix
             this.Controls.Add(this.pnlAdvancedConfiguration);
             this.Controls.Add(this.chkAdvancedConfiguration);
             this.Controls.Add(this.pctLoading);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.pnlCommunication);
             this.Controls.Add(this.pictureBox3);
             this.Controls.Add(this.lblHeader);
             this.Controls.Add(this.btnNext);
@@ -463,7 +463,7 @@ namespace Ralnelix
             this.Controls.SetChildIndex(this.pageCounter, 0);
             this.Controls.SetChildIndex(this.lblHeader, 0);
             this.Controls.SetChildIndex(this.pictureBox3, 0);
-            this.Controls.SetChildIndex(this.panel1, 0);
+            this.Controls.SetChildIndex(this.pnlCommunication, 0);
             this.Controls.SetChildIndex(this.pctLoading, 0);
             this.Controls.SetChildIndex(this.chkAdvancedConfiguration, 0);
             this.Controls.SetChildIndex(this.pnlAdvancedConfiguration, 0);
@@ -472,8 +472,8 @@ namespace Ralnelix
             this.pnlLeft.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.pnlCommunication.ResumeLayout(false);
+            this.pnlCommunication.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNodeID)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pctLoading)).EndInit();
             this.pnlAdvancedConfiguration.ResumeLayout(false);
@@ -490,10 +490,10 @@ namespace Ralnelix
 
         private System.Windows.Forms.PictureBox pictureBox3;
         private System.Windows.Forms.Label lblHeader;
-        private RALNELIX25.Button25 button251;
+        private RALNELIX25.Button25 btnHome;
         private System.Windows.Forms.PictureBox pictureBox4;
         private RALNELIX25.Button25 btnBack;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel pnlCommunication;
         private System.Windows.Forms.Button btnNext;
         private System.Windows.Forms.RadioButton rdbCanOpen;
         private System.Windows.Forms.RadioButton rdbJ1939;

@@ -81,7 +81,7 @@ namespace Ralnelix
         {
             if (App.BackdoorEnabled)
             {
-                panel1.Visible = false;
+                pnlCommunication.Visible = false;
                 chkAdvancedConfiguration.Visible = false;
                 cbxCustomerConfiguration.Visible = true;
                 cbxCustomerConfiguration.SelectedIndex = 0;
@@ -135,7 +135,7 @@ namespace Ralnelix
 
             // The self-start flag is read apart from the base type, because CANopen is the only
             // protocol that can carry it.
-            chkSelfStarting.Checked = (int)(this.sensor.SerialType.Target & Sensor.ESerialType.CanSelfStart) != 0;
+            chkSelfStarting.Checked = (this.sensor.SerialType.Target & Sensor.ESerialType.CanSelfStart) != 0;
 
             switch (this.BaseSerialType)
             {
@@ -155,13 +155,13 @@ namespace Ralnelix
                 case Sensor.ESerialType.Canbus1939:
                     // J1939 shares the CANbus bit-rate register, so its value is read as the J1939
                     // enum. An undefined value falls back to 250 kbps.
-                    var baudsRs485Target = (Sensor.EBaudRateJ1939)this.sensor.BaudRateCanbus.Target;
-                    if (!Enum.IsDefined(typeof(Sensor.EBaudRateJ1939), baudsRs485Target))
-                        baudsRs485Target = Sensor.EBaudRateJ1939.k250;
+                    var baudsJ1939Target = (Sensor.EBaudRateJ1939)this.sensor.BaudRateCanbus.Target;
+                    if (!Enum.IsDefined(typeof(Sensor.EBaudRateJ1939), baudsJ1939Target))
+                        baudsJ1939Target = Sensor.EBaudRateJ1939.k250;
 
                     rdbJ1939.Checked = true;
                     this.cmbBaud.DataSource = new BindingSource(baudsJ1939, null);
-                    this.cmbBaud.SelectedValue = baudsRs485Target;
+                    this.cmbBaud.SelectedValue = baudsJ1939Target;
                     break;
                 default:
                     var baudsTarget = this.sensor.BaudRateRs485.Target;
@@ -204,7 +204,7 @@ namespace Ralnelix
         {
             // With the backdoor on and the manual panel hidden, Next applies a preset instead of
             // the manual settings.
-            if (App.BackdoorEnabled && !panel1.Visible)
+            if (App.BackdoorEnabled && !pnlCommunication.Visible)
             {
                 // Index 0 is the "-- Please Select --" placeholder.
                 if (cbxCustomerConfiguration.SelectedIndex == 0)
@@ -215,7 +215,7 @@ namespace Ralnelix
                 else if (cbxCustomerConfiguration.SelectedIndex == cbxCustomerConfiguration.Items.Count - 1) 
                 {
                     txtNodeID.Value = 1;
-                    panel1.Visible = true;
+                    pnlCommunication.Visible = true;
                     chkAdvancedConfiguration.Visible = true;
                     cbxCustomerConfiguration.Visible = false;
                     return;
@@ -273,8 +273,7 @@ namespace Ralnelix
         {
             // Cases 1 to 4 follow the item order in cbxCustomerConfiguration. Reordering the items
             // changes which preset is applied.
-            var index = cbxCustomerConfiguration.SelectedIndex;
-            switch (index)
+            switch (cbxCustomerConfiguration.SelectedIndex)
             {
                 case 1:
                     rdbPeltaren.Checked = true;
@@ -434,7 +433,7 @@ namespace Ralnelix
 
                 // Setting this raises ValueChanged, which writes the value back to NodeId.Target.
                 // The designer limits it to 1..255.
-                txtNodeID.Value = (decimal)this.sensor.NodeId.Target;
+                txtNodeID.Value = this.sensor.NodeId.Target;
                 cmbBaud.ValueMember = "Key";
                 cmbBaud.DisplayMember = "Value";
 
@@ -453,7 +452,7 @@ namespace Ralnelix
                 // controls, which the designer creates disabled, so the page can always move on.
                 this.sensor.Port.Close();
                 this.pctLoading.Visible = false;
-                this.panel1.Enabled = true;
+                this.pnlCommunication.Enabled = true;
                 this.pnlAdvancedConfiguration.Enabled = true;
                 this.chkAdvancedConfiguration.Enabled = true;
                 this.btnNext.Enabled = true;

@@ -61,13 +61,13 @@ public class Updater
         using (HttpClient client = new HttpClient())
         {
 
-            // Step 2: Download the installer
+            // Download the installer
             HttpResponseMessage setupResponse = client.GetAsync(InstallerUrl).Result;
             setupResponse.EnsureSuccessStatusCode();
             byte[] setupBytes = setupResponse.Content.ReadAsByteArrayAsync().Result;
             File.WriteAllBytes(TempInstallerPath, setupBytes);
         }
-        // Step 3: Run the installer silently
+        // Run the installer silently
         ProcessStartInfo psi = new ProcessStartInfo
         {
             FileName = TempInstallerPath,

@@ -3,7 +3,7 @@ namespace Ralnelix.Forms
     partial class Splash25
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pctSplash;
         private System.Windows.Forms.Label lblOilDatabaseVersion;
         private System.Windows.Forms.Label lblVersion;
         private wyDay.Controls.AutomaticUpdater autoUpdater;
@@ -22,9 +22,9 @@ namespace Ralnelix.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Splash25));
             this.lblOilDatabaseVersion = new System.Windows.Forms.Label();
             this.lblVersion = new System.Windows.Forms.Label();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pctSplash = new System.Windows.Forms.PictureBox();
             this.autoUpdater = new wyDay.Controls.AutomaticUpdater();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pctSplash)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.autoUpdater)).BeginInit();
             this.SuspendLayout();
             // 
@@ -56,16 +56,16 @@ namespace Ralnelix.Forms
             this.lblVersion.Text = "label1";
             this.lblVersion.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // pictureBox1
+            // pctSplash
             // 
-            this.pictureBox1.ErrorImage = null;
-            this.pictureBox1.Image = global::Ralnelix.Properties.Resources.TD_Config_Splash_Screen;
-            this.pictureBox1.Location = new System.Drawing.Point(0, 0);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(969, 533);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 7;
-            this.pictureBox1.TabStop = false;
+            this.pctSplash.ErrorImage = null;
+            this.pctSplash.Image = global::Ralnelix.Properties.Resources.TD_Config_Splash_Screen;
+            this.pctSplash.Location = new System.Drawing.Point(0, 0);
+            this.pctSplash.Name = "pctSplash";
+            this.pctSplash.Size = new System.Drawing.Size(969, 533);
+            this.pctSplash.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pctSplash.TabIndex = 7;
+            this.pctSplash.TabStop = false;
             // 
             // autoUpdater
             // 
@@ -86,7 +86,7 @@ namespace Ralnelix.Forms
             this.ControlBox = false;
             this.Controls.Add(this.lblOilDatabaseVersion);
             this.Controls.Add(this.lblVersion);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pctSplash);
             this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("Gill Sans MT", 12F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -95,7 +95,7 @@ namespace Ralnelix.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TD Config";
             this.Load += new System.EventHandler(this.Splash_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pctSplash)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.autoUpdater)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

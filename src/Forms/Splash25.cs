@@ -53,7 +53,7 @@ namespace Ralnelix.Forms
             totalFrames = gifImage.GetFrameCount(frameDimension);
 
             // Set the picture box image and start animation
-            pictureBox1.Image = gifImage;
+            pctSplash.Image = gifImage;
             ImageAnimator.Animate(gifImage, OnFrameChanged);
         }
 
@@ -65,7 +65,7 @@ namespace Ralnelix.Forms
         {
             // Increment current frame and repaint the picture box
             currentFrame++;
-            pictureBox1.Invalidate();
+            pctSplash.Invalidate();
             // Stop the animation when it is done (i.e., the last frame is displayed)
             if (currentFrame >= totalFrames - 1)
             {
@@ -210,7 +210,7 @@ namespace Ralnelix.Forms
         }
         private async Task LoadDatabasesAsync()
         {
-            ///Await all database loads
+            // Await all database loads
             await OilDatabase.InitializeAsync().ConfigureAwait(false);
             // The checks and the save below use the prompt versions of the global settings, so
             // they wait for the settings to load; saved before, the defaults would overwrite them.
@@ -253,8 +253,7 @@ namespace Ralnelix.Forms
                     MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes))))
             {
                 // Success or Cancel leaves the loop. Retry tries the update again.
-                bool retry = false;
-                while (!retry)
+                while (true)
                 {
                     try
                     {

@@ -26,7 +26,6 @@ namespace Ralnelix.IoSyncHelper
             // rather than the previous one.
             lock (evtIoReady)
             {
-                evtReady = evtIoReady;
                 try
                 {
                     // A source already disposed throws here; it has nothing left to cancel, so the

@@ -35,7 +35,7 @@ namespace Serial.Devices
 
         public async Task InitializeAsync(CancellationToken token)
         {
-            LogCount = GetU32(await master.ReadAsync(true, InLogCount, 2, token).ConfigureAwait(false), 0);
+            LogCount = GetU32(await master.ReadAsync(true, InLogCount, DisplayRegs.Logs.Count, token).ConfigureAwait(false), 0);
             IsInitialized = true;
         }
 
