@@ -109,7 +109,7 @@ namespace DevSim
 				PutU32(hold, DisplayRegs.RateOfCondPeriod.Address, 86400);
 				hold[DisplayRegs.DisplayUnits.Address] = 1 | 16; // Celsius, TDN
 				float[] a = { 30, 25, -8, -12, 115, 110, -15, -20, 5f, 3.75f, -3.75f, -5f };
-				for (int i = 0; i < 12; i++) PutF32(hold, DisplayRegs.Alerts[i].Address, a[i]);
+				for (int i = 0; i < DisplayRegs.Alerts.Length; i++) PutF32(hold, DisplayRegs.Alerts[i].Address, a[i]);
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace DevSim
 				else
 				{
 					for (int i = addr; i < addr + count; i++) if (i > 0xFFFF || !holdOk[i]) return Ex(fn, ExIllegalAddress);
-					if (Overlaps(addr, count, DisplayRegs.Clock.Address, 2) && holdOk[DisplayRegs.Clock.Address])
+					if (Overlaps(addr, count, DisplayRegs.Clock.Address, DisplayRegs.Clock.Count) && holdOk[DisplayRegs.Clock.Address])
 						PutU32(hold, DisplayRegs.Clock.Address, ToSeconds2000(DateTime.Now.AddSeconds(clockOffset)));
 					src = hold;
 				}
@@ -335,7 +335,7 @@ namespace DevSim
 			var next = (ushort[])hold.Clone();
 			Array.Copy(v, 0, next, addr, count);
 			if (!Valid(next)) return Ex(fn, ExIllegalValue);
-			if (Overlaps(addr, count, DisplayRegs.Clock.Address, 2) && holdOk[DisplayRegs.Clock.Address])
+			if (Overlaps(addr, count, DisplayRegs.Clock.Address, DisplayRegs.Clock.Count) && holdOk[DisplayRegs.Clock.Address])
 			{
 				// Registers of the clock not in this request keep the running clock's value.
 				var cur = new ushort[2];

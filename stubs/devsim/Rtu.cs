@@ -14,9 +14,9 @@ namespace DevSim
 			if (b.Count < 2) return 0;
 			switch (b[1])
 			{
-				case 0x03:
-				case 0x04: return 8;
-				case 0x10: return b.Count < 7 ? 0 : 9 + b[6];
+				case RegisterMap.FnReadHolding:
+				case RegisterMap.FnReadInput: return 8;
+				case RegisterMap.FnWriteMultiple: return b.Count < 7 ? 0 : 9 + b[6];
 				default: return -1;
 			}
 		}

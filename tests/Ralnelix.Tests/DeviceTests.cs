@@ -81,7 +81,7 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public async Task SensorJob_IdentifiesReadsWritesAndKeepsTheValueOverARestart()
+        public async Task Sensor_IdentifiesReadsWritesAndKeepsTheValueOverARestart()
         {
             Assert.Contains("/dev/ttyUSB1", Serial.Common.GetPorts());
             byte node;

@@ -25,7 +25,7 @@ namespace Ralnelix.Tests
         private static JToken Settings(Display display) => JObject.Parse(File.ReadAllText(Path.Combine(
             Environment.GetEnvironmentVariable("DEVSIM_STATE") ?? "/tmp/devsim", Path.GetFileName(display.Port.PortName) + ".json")))["settings"];
 
-        private static T Control<T>(object page, string name) => (T)Ui.Field(page, name);
+        private static T Get<T>(object page, string name) => (T)Ui.Field(page, name);
 
         /// <summary>Shows a page and lets its Shown handler run.</summary>
         private static T Show<T>(Ui ui, T page) where T : Page
@@ -53,19 +53,19 @@ namespace Ralnelix.Tests
                 // The page has read the device when it has set the display's units.
                 Ui.PumpUntil(() => ((IHaveUnits)display).DisplayUnits.Target != 0);
                 // The device clock shown keeps running.
-                var clock = Control<DateTimePicker>(config, "dtpDateTime");
+                var clock = Get<DateTimePicker>(config, "dtpDateTime");
                 var shownTime = clock.Value;
                 Ui.Pump(1200);
                 Assert.True(clock.Value > shownTime);
 
-                Control<RadioButton>(config, "GearboxRadioButton").Checked = true;
-                var upper = Control<NumericUpDown>(config, "txtUpperOperatingTemp");
+                Get<RadioButton>(config, "GearboxRadioButton").Checked = true;
+                var upper = Get<NumericUpDown>(config, "txtUpperOperatingTemp");
                 Assert.Throws<ArgumentOutOfRangeException>(() => upper.Value = 151);
                 upper.Value = 85;
                 Ui.Click(config, "Menu_NextClicked");
 
                 var write = ui.WaitFor<WriteDeviceForm25<Display>>();
-                Ui.PumpUntil(() => Control<Control>(write, "btnNext").Visible);
+                Ui.PumpUntil(() => Get<Control>(write, "btnNext").Visible);
 
                 var saved = Settings(display);
                 Assert.Equal("Gearbox", (string)saved["Application"]);
@@ -84,7 +84,7 @@ namespace Ralnelix.Tests
             {
                 Ui.Click(ui.Show(new Home()), "BtnCfgOQDe_Click");
                 var find = ui.WaitFor<FindDisplays>();
-                var list = Control<ListBox>(find, "listDevices");
+                var list = Get<ListBox>(find, "listDevices");
                 int FindEsp() { for (int i = 0; i < list.Items.Count; i++) if (list.Items[i].ToString().StartsWith("3000101")) return i; return -1; }
                 Ui.PumpUntil(() => FindEsp() >= 0);
                 list.SelectedIndex = FindEsp();
@@ -92,14 +92,14 @@ namespace Ralnelix.Tests
 
                 var wizard = ui.WaitFor<WizDisplay>();
                 Ui.Pump(500);
-                Control<RadioButton>(wizard, "radOilAppHydraulic").Checked = true;
-                Control<RadioButton>(wizard, "radBtEnabled").Checked = true;
+                Get<RadioButton>(wizard, "radOilAppHydraulic").Checked = true;
+                Get<RadioButton>(wizard, "radBtEnabled").Checked = true;
                 var display = (Display)Ui.Field(wizard, "display");
                 Ui.Click(wizard, "Menu_NextClicked");
 
                 var write = ui.WaitFor<WriteDevice<Display>>();
-                Ui.PumpUntil(() => Control<MenuBar>(write, "menuBar").BtnHomeEnabled);
-                Assert.Equal("3000101", Control<Label>(write, "olblSerial").Text);
+                Ui.PumpUntil(() => Get<MenuBar>(write, "menuBar").BtnHomeEnabled);
+                Assert.Equal("3000101", Get<Label>(write, "olblSerial").Text);
 
                 var saved = Settings(display);
                 Assert.Equal((int)IHaveBluetooth.EBluetoothConfig.Enabled, (int)saved["BluetoothConfig"] & 1);
@@ -122,11 +122,11 @@ namespace Ralnelix.Tests
             using (var ui = new Ui())
             {
                 var find = ui.Show(new FindDisplays(d => throw new NotSupportedException("no page")));
-                Ui.PumpUntil(() => Control<ListBox>(find, "listDevices").Items.Count == 2);
+                Ui.PumpUntil(() => Get<ListBox>(find, "listDevices").Items.Count == 2);
                 Ui.Call(find, "OnMenuBarNextClicked_LoadDevice", null, EventArgs.Empty);
                 Ui.PumpUntil(() => ui.Messages.Count == 1 && find.Enabled);
                 // The other display is unplugged afterwards: the search sees it lost.
-                var known = Control<System.Collections.Generic.List<Display>>(find, "knownDisplays");
+                var known = Get<System.Collections.Generic.List<Display>>(find, "knownDisplays");
                 Display other;
                 lock (known)
                     other = known.Single(d => d != find.SelectedDevice);
@@ -142,21 +142,21 @@ namespace Ralnelix.Tests
             using (var ui = new Ui())
             {
                 var wizard = Show(ui, new WizDisplay(display));
-                Control<RadioButton>(wizard, "radOilAppEngine").Checked = true;
+                Get<RadioButton>(wizard, "radOilAppEngine").Checked = true;
                 Assert.Equal(RateOfCondition.StandardTimePeriods[2], display.RateOfCondPeriod.Target);
                 Assert.Equal(30, display.PosConditionAlarm.Target.Value, 3);
                 Assert.Equal(-3.75, display.NegRateOfCondWarning.Target.Value, 3);
 
-                Control<RadioButton>(wizard, "radOilAppTransformer").Checked = true;
+                Get<RadioButton>(wizard, "radOilAppTransformer").Checked = true;
                 Assert.Equal(RateOfCondition.StandardTimePeriods[0], display.RateOfCondPeriod.Target);
                 Assert.Equal(60, display.PosTemperatureAlarm.Target.Value, 3);
                 Assert.Equal(-7.5, display.NegConditionWarning.Target.Value, 3);
-                Assert.True(Control<MenuBar>(wizard, "menuBar").BtnNextEnabled);
+                Assert.True(Get<MenuBar>(wizard, "menuBar").BtnNextEnabled);
 
                 // Custom applies nothing and opens the limits for editing.
-                Control<RadioButton>(wizard, "radOilAppCustom").Checked = true;
+                Get<RadioButton>(wizard, "radOilAppCustom").Checked = true;
                 Assert.Equal(60, display.PosTemperatureAlarm.Target.Value, 3);
-                Assert.True(Control<Panel>(wizard, "pnlCustomAlarms").Visible);
+                Assert.True(Get<Panel>(wizard, "pnlCustomAlarms").Visible);
             }
         }
 
@@ -192,12 +192,12 @@ namespace Ralnelix.Tests
             using (var ui = new Ui())
             {
                 var shown = Show(ui, new WizDisplay(matching));
-                Assert.True(Control<RadioButton>(shown, "radOilAppGear").Checked);
+                Assert.True(Get<RadioButton>(shown, "radOilAppGear").Checked);
 
                 var none = Show(ui, new WizDisplay(other));
                 foreach (var name in new[] { "radOilAppEngine", "radOilAppGear", "radOilAppHydraulic", "radOilAppCompressor", "radOilAppTransformer", "radOilAppCustom" })
-                    Assert.False(Control<RadioButton>(none, name).Checked);
-                Assert.False(Control<MenuBar>(none, "menuBar").BtnNextEnabled);
+                    Assert.False(Get<RadioButton>(none, name).Checked);
+                Assert.False(Get<MenuBar>(none, "menuBar").BtnNextEnabled);
             }
         }
 
@@ -234,7 +234,7 @@ namespace Ralnelix.Tests
                 // The port cannot be opened: the page fills its controls from the values it has.
                 var page = Show(ui, new DisplayExpressConfig25(display));
                 Assert.Equal(IHaveUnits.EUnits.Celsius | IHaveUnits.EUnits.TanDelta, display.DisplayUnits.Target);
-                var clock = Control<DateTimePicker>(page, "dtpDateTime");
+                var clock = Get<DateTimePicker>(page, "dtpDateTime");
                 clock.Value = DateTime.Today.AddHours(15.5);
                 Assert.Contains(" 15:30:00", clock.Text);
             }
@@ -250,17 +250,17 @@ namespace Ralnelix.Tests
             using (var ui = new Ui())
             {
                 var page = Show(ui, new WizDisplay(near));
-                var systemTime = Control<CheckBox>(page, "chkSystemTime");
+                var systemTime = Get<CheckBox>(page, "chkSystemTime");
                 Assert.True(systemTime.Checked);
                 Assert.Equal(TimeSpan.Zero, near.TimeOffset.Target);
 
                 // Leaving system time takes the picked time minus now, as editing the picker does.
-                Control<DateTimePicker>(page, "dtpDateTime").Value = DateTime.Now.AddHours(1);
+                Get<DateTimePicker>(page, "dtpDateTime").Value = DateTime.Now.AddHours(1);
                 systemTime.Checked = false;
                 Assert.InRange(near.TimeOffset.Target.TotalMinutes, 59, 61);
 
                 page = Show(ui, new WizDisplay(far));
-                Assert.False(Control<CheckBox>(page, "chkSystemTime").Checked);
+                Assert.False(Get<CheckBox>(page, "chkSystemTime").Checked);
                 Assert.Equal(TimeSpan.FromSeconds(40), far.TimeOffset.Target);
             }
         }

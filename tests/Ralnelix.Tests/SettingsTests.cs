@@ -94,7 +94,7 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void SettingsPage25_SavesEachUnitChoiceAtOnce()
+        public void SettingsForm25_SavesEachUnitChoiceAtOnce()
         {
             App.AppSettings.PromptSettings = false;
             try

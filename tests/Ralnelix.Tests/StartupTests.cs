@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -21,20 +20,17 @@ namespace Ralnelix.Tests
 
         public void Dispose() => WindowsFormsSynchronizationContext.AutoInstall = true;
 
-        internal static object Call(object target, string method, params object[] args) =>
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-
         private static readonly string EulaStore = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Branding.StrCompany,
             Properties.Resources.StrDataFolder, Branding.StrSoftwareName, "Eula.rtf");
 
         [Fact]
-        public async Task StartJob_RemembersTheAcceptedEulaAndTheSavedSettings()
+        public async Task StartUp_RemembersTheAcceptedEulaAndTheSavedSettings()
         {
             File.Delete(EulaStore);
             using (var eula = new Eula())
             {
                 Assert.False(eula.EulaUpToDate);
-                Call(eula, "BtnAccept_Click", null, EventArgs.Empty);
+                Ui.Click(eula, "BtnAccept_Click");
             }
             using (var eula = new Eula())
                 Assert.True(eula.EulaUpToDate);
@@ -50,7 +46,7 @@ namespace Ralnelix.Tests
         }
 
         [Fact]
-        public void StartJob_DecliningTheEulaEndsTheRunLoopAndStoresNothing()
+        public void StartUp_DecliningTheEulaEndsTheRunLoopAndStoresNothing()
         {
             File.Delete(EulaStore);
             // The splash reads its animation relative to the working directory, as the start command runs it.
@@ -101,17 +97,17 @@ namespace Ralnelix.Tests
                 {
                     // A first start leaves room for a whole page: 1027x748.
                     App.AppSettings.ScreenLocation = new AppSettings().ScreenLocation;
-                    Call(main, "WndMain_Shown", main, EventArgs.Empty);
+                    Ui.Call(main, "WndMain_Shown", main, EventArgs.Empty);
                     Assert.True(main.ClientSize.Width >= 1027 && main.ClientSize.Height >= 748, main.ClientSize.ToString());
 
                     App.AppSettings.ScreenLocation = new Rectangle(5000, -20, 100, 100);
-                    Call(main, "WndMain_Shown", main, EventArgs.Empty);
+                    Ui.Call(main, "WndMain_Shown", main, EventArgs.Empty);
                     Assert.Equal(main.MinimumSize, main.Size);
                     var area = Screen.PrimaryScreen.WorkingArea.Size - main.Size;
                     Assert.Equal(new Point(area.Width, 0), main.Location);
 
                     App.AppSettings.ScreenLocation = new Rectangle(0, 0, -1, -1);
-                    Call(main, "WndMain_Shown", main, EventArgs.Empty);
+                    Ui.Call(main, "WndMain_Shown", main, EventArgs.Empty);
                     Assert.Equal(FormWindowState.Maximized, main.WindowState);
                 }
             }
