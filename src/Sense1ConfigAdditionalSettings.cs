@@ -114,7 +114,7 @@ namespace Ralnelix
         {
             // Temperature and oil-life limits exist only on firmware 4.7 or later. On older
             // firmware the option stays hidden and nothing is read.
-            if(!StaticStuff.IsVersionAtLeast(sensor.FwVersion.Actual.Major, sensor.FwVersion.Actual.Minor, 4, 7))
+            if(!VersionHelper.IsVersionAtLeast(sensor.FwVersion.Actual.Major, sensor.FwVersion.Actual.Minor, 4, 7))
             {
                 chkAdvancedConfiguration.Visible = false;
                 return;
@@ -250,7 +250,7 @@ namespace Ralnelix
 
             // This uses the same 4.7 gate as loading. On older firmware the limit targets are left
             // untouched.
-            if (StaticStuff.IsVersionAtLeast(sensor.FwVersion.Actual.Major, sensor.FwVersion.Actual.Minor, 4, 7))
+            if (VersionHelper.IsVersionAtLeast(sensor.FwVersion.Actual.Major, sensor.FwVersion.Actual.Minor, 4, 7))
             {
                 sensor.MaxOilTemp.Target = (float)txtUpperOperatingTemperature.Value;
                 sensor.OilLifeDays.Target = (float)txtExpectedOilLife.Value;

@@ -46,7 +46,7 @@ namespace Ralnelix.RALNELIX25
             button25Yellow10 = new Button25Yellow();
             button25Yellow11 = new Button25Yellow();
             button25Yellow12 = new Button25Yellow();
-            button251 = new Button25();
+            btnHome = new Button25();
             pictureBox4 = new System.Windows.Forms.PictureBox();
             btnBack = new Button25();
             button25Yellow1 = new Button25Yellow();
@@ -60,12 +60,12 @@ namespace Ralnelix.RALNELIX25
             // 
             // pnlLeft
             // 
-            pnlLeft.Controls.Add(button251);
+            pnlLeft.Controls.Add(btnHome);
             pnlLeft.Controls.Add(pictureBox4);
             pnlLeft.Controls.Add(btnBack);
             pnlLeft.Controls.SetChildIndex(btnBack, 0);
             pnlLeft.Controls.SetChildIndex(pictureBox4, 0);
-            pnlLeft.Controls.SetChildIndex(button251, 0);
+            pnlLeft.Controls.SetChildIndex(btnHome, 0);
             // 
             // btn1Sensor
             // 
@@ -253,15 +253,15 @@ namespace Ralnelix.RALNELIX25
             button25Yellow12.TabIndex = 13;
             button25Yellow12.Click += btnSensor_Click;
             // 
-            // button251
+            // btnHome
             // 
-            button251.ButtonImage = Resources.Menu___Home__icon_only_1;
-            button251.LabelText = "Home";
-            button251.Location = new System.Drawing.Point(25, 251);
-            button251.Name = "button251";
-            button251.Size = new System.Drawing.Size(184, 52);
-            button251.TabIndex = 15;
-            button251.Click += btnHome_Click;
+            btnHome.ButtonImage = Resources.Menu___Home__icon_only_1;
+            btnHome.LabelText = "Home";
+            btnHome.Location = new System.Drawing.Point(25, 251);
+            btnHome.Name = "btnHome";
+            btnHome.Size = new System.Drawing.Size(184, 52);
+            btnHome.TabIndex = 15;
+            btnHome.Click += btnHome_Click;
             // 
             // pictureBox4
             // 
@@ -410,7 +410,7 @@ namespace Ralnelix.RALNELIX25
         private Button25Yellow button25Yellow10;
         private Button25Yellow button25Yellow11;
         private Button25Yellow button25Yellow12;
-        private Button25 button251;
+        private Button25 btnHome;
         private System.Windows.Forms.PictureBox pictureBox4;
         private Button25 btnBack;
         private Button25Yellow button25Yellow1;

@@ -56,8 +56,7 @@ namespace Ralnelix.RALNELIX25
                     return;
                 }
 
-                Home25 home = new Home25();
-                RequestPageChange(home);
+                RequestPageChange(new Home25());
             }
         }
     }

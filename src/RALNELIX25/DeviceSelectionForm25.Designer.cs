@@ -253,7 +253,7 @@ namespace Ralnelix.RALNELIX25
             btnSensorOnly.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             btnSensorOnly.TabIndex = 17;
             btnSensorOnly.TabStop = false;
-            btnSensorOnly.Click += btnSensorOnly_Click_1;
+            btnSensorOnly.Click += btnSensorOnly_Click;
             // 
             // label3
             // 

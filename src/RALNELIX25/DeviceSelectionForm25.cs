@@ -57,7 +57,7 @@ namespace Ralnelix.RALNELIX25
             if (InvokeRequired)
             {
                 // We're not in the UI thread, so we need to call BeginInvoke 
-                PostInvoke(new Action<object, EventArgs>(btnGatewayKit_Click), new object[] { sender, e });
+                PostInvoke(new Action<object, EventArgs>(btnGatewayKit_Click), sender, e);
                 return;
             }
 
@@ -83,7 +83,7 @@ namespace Ralnelix.RALNELIX25
         /// This builds the same 5-page FindSensor25 wizard as the sensor kit; only the header text
         /// differs.
         /// </summary>
-        private void btnSensorOnly_Click_1(object sender, EventArgs e)
+        private void btnSensorOnly_Click(object sender, EventArgs e)
         {
             var page = new FindSensor25()
             {
@@ -134,12 +134,11 @@ namespace Ralnelix.RALNELIX25
             if (InvokeRequired)
             {
                 // We're not in the UI thread, so we need to call BeginInvoke 
-                PostInvoke(new Action<object, EventArgs>(btnHome_Click), new object[] { sender, e });
+                PostInvoke(new Action<object, EventArgs>(btnHome_Click), sender, e);
                 return;
             }
 
-            Home25 home = new Home25();
-            RequestPageChange(home);
+            RequestPageChange(new Home25());
         }
         private void btnBack_Click(object sender, EventArgs e)
         {
@@ -150,13 +149,12 @@ namespace Ralnelix.RALNELIX25
             if (InvokeRequired)
             {
                 // We're not in the UI thread, so we need to call BeginInvoke 
-                PostInvoke(new Action<object, EventArgs>(btnHome_Click), new object[] { sender, e });
+                PostInvoke(new Action<object, EventArgs>(btnHome_Click), sender, e);
                 return;
             }
 
 
-            Home25 home = new Home25();
-            RequestPageChange(home);
+            RequestPageChange(new Home25());
         }
 
 

@@ -67,7 +67,7 @@ namespace Ralnelix.RALNELIX25
             txtOilQualHighDegRateAlarm = new System.Windows.Forms.NumericUpDown();
             txtUnderTempAlarm = new System.Windows.Forms.NumericUpDown();
             txtOverOpTempAlarm = new System.Windows.Forms.NumericUpDown();
-            txtNegDegreationdAlarm = new System.Windows.Forms.NumericUpDown();
+            txtNegDegradationAlarm = new System.Windows.Forms.NumericUpDown();
             txtEOLAlarm = new System.Windows.Forms.NumericUpDown();
             txtOilQualNegDegRateWarn = new System.Windows.Forms.NumericUpDown();
             label11 = new System.Windows.Forms.Label();
@@ -77,7 +77,7 @@ namespace Ralnelix.RALNELIX25
             label1 = new System.Windows.Forms.Label();
             txtOverTempWarn = new System.Windows.Forms.NumericUpDown();
             label8 = new System.Windows.Forms.Label();
-            txtNegDegreationdWarn = new System.Windows.Forms.NumericUpDown();
+            txtNegDegradationWarn = new System.Windows.Forms.NumericUpDown();
             label9 = new System.Windows.Forms.Label();
             txtEOLWarn = new System.Windows.Forms.NumericUpDown();
             label10 = new System.Windows.Forms.Label();
@@ -97,13 +97,13 @@ namespace Ralnelix.RALNELIX25
             ((System.ComponentModel.ISupportInitialize)txtOilQualHighDegRateAlarm).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtUnderTempAlarm).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtOverOpTempAlarm).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)txtNegDegreationdAlarm).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtNegDegradationAlarm).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtEOLAlarm).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtOilQualNegDegRateWarn).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtOilQualHighDegRateWarn).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtUnderTempWarn).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtOverTempWarn).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)txtNegDegreationdWarn).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)txtNegDegradationWarn).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtEOLWarn).BeginInit();
             SuspendLayout();
             // 
@@ -467,7 +467,7 @@ namespace Ralnelix.RALNELIX25
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtOilQualHighDegRateAlarm);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtUnderTempAlarm);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtOverOpTempAlarm);
-            pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtNegDegreationdAlarm);
+            pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtNegDegradationAlarm);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtEOLAlarm);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtOilQualNegDegRateWarn);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(label11);
@@ -477,7 +477,7 @@ namespace Ralnelix.RALNELIX25
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(label1);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtOverTempWarn);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(label8);
-            pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtNegDegreationdWarn);
+            pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtNegDegradationWarn);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(label9);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(txtEOLWarn);
             pnlAdvancedSettingsOldRALNELIX.Controls.Add(label10);
@@ -551,16 +551,16 @@ namespace Ralnelix.RALNELIX25
             txtOverOpTempAlarm.TabIndex = 14;
             txtOverOpTempAlarm.ValueChanged += txtOverOpTempAlarm_ValueChanged;
             // 
-            // txtNegDegreationdAlarm
+            // txtNegDegradationAlarm
             // 
-            txtNegDegreationdAlarm.Font = new System.Drawing.Font("Aptos", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            txtNegDegreationdAlarm.Location = new System.Drawing.Point(433, 51);
-            txtNegDegreationdAlarm.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
-            txtNegDegreationdAlarm.Minimum = new decimal(new int[] { 1000000, 0, 0, int.MinValue });
-            txtNegDegreationdAlarm.Name = "txtNegDegreationdAlarm";
-            txtNegDegreationdAlarm.Size = new System.Drawing.Size(174, 23);
-            txtNegDegreationdAlarm.TabIndex = 13;
-            txtNegDegreationdAlarm.ValueChanged += txtNegDegreationdAlarm_ValueChanged;
+            txtNegDegradationAlarm.Font = new System.Drawing.Font("Aptos", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            txtNegDegradationAlarm.Location = new System.Drawing.Point(433, 51);
+            txtNegDegradationAlarm.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            txtNegDegradationAlarm.Minimum = new decimal(new int[] { 1000000, 0, 0, int.MinValue });
+            txtNegDegradationAlarm.Name = "txtNegDegradationAlarm";
+            txtNegDegradationAlarm.Size = new System.Drawing.Size(174, 23);
+            txtNegDegradationAlarm.TabIndex = 13;
+            txtNegDegradationAlarm.ValueChanged += txtNegDegradationAlarm_ValueChanged;
             // 
             // txtEOLAlarm
             // 
@@ -657,16 +657,16 @@ namespace Ralnelix.RALNELIX25
             label8.TabIndex = 4;
             label8.Text = "Over Temperature (C)";
             // 
-            // txtNegDegreationdWarn
+            // txtNegDegradationWarn
             // 
-            txtNegDegreationdWarn.Font = new System.Drawing.Font("Aptos", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            txtNegDegreationdWarn.Location = new System.Drawing.Point(245, 51);
-            txtNegDegreationdWarn.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
-            txtNegDegreationdWarn.Minimum = new decimal(new int[] { 1000000, 0, 0, int.MinValue });
-            txtNegDegreationdWarn.Name = "txtNegDegreationdWarn";
-            txtNegDegreationdWarn.Size = new System.Drawing.Size(174, 23);
-            txtNegDegreationdWarn.TabIndex = 3;
-            txtNegDegreationdWarn.ValueChanged += txtNegDegreationdWarn_ValueChanged;
+            txtNegDegradationWarn.Font = new System.Drawing.Font("Aptos", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            txtNegDegradationWarn.Location = new System.Drawing.Point(245, 51);
+            txtNegDegradationWarn.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            txtNegDegradationWarn.Minimum = new decimal(new int[] { 1000000, 0, 0, int.MinValue });
+            txtNegDegradationWarn.Name = "txtNegDegradationWarn";
+            txtNegDegradationWarn.Size = new System.Drawing.Size(174, 23);
+            txtNegDegradationWarn.TabIndex = 3;
+            txtNegDegradationWarn.ValueChanged += txtNegDegradationWarn_ValueChanged;
             // 
             // label9
             // 
@@ -718,7 +718,7 @@ namespace Ralnelix.RALNELIX25
             ShowPageCounter25 = true;
             Text = "Select the application that the device will be used with:";
             Load += DisplayExpressConfig25_Load;
-            Shown += WizDisplay_Shown;
+            Shown += DisplayExpressConfig25_Shown;
             Controls.SetChildIndex(pictureBox3, 0);
             Controls.SetChildIndex(lblHeader, 0);
             Controls.SetChildIndex(pictureBox4, 0);
@@ -752,13 +752,13 @@ namespace Ralnelix.RALNELIX25
             ((System.ComponentModel.ISupportInitialize)txtOilQualHighDegRateAlarm).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtUnderTempAlarm).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtOverOpTempAlarm).EndInit();
-            ((System.ComponentModel.ISupportInitialize)txtNegDegreationdAlarm).EndInit();
+            ((System.ComponentModel.ISupportInitialize)txtNegDegradationAlarm).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtEOLAlarm).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtOilQualNegDegRateWarn).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtOilQualHighDegRateWarn).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtUnderTempWarn).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtOverTempWarn).EndInit();
-            ((System.ComponentModel.ISupportInitialize)txtNegDegreationdWarn).EndInit();
+            ((System.ComponentModel.ISupportInitialize)txtNegDegradationWarn).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtEOLWarn).EndInit();
             ResumeLayout(false);
             PerformLayout();
@@ -818,7 +818,7 @@ namespace Ralnelix.RALNELIX25
         private System.Windows.Forms.NumericUpDown txtOilQualHighDegRateAlarm;
         private System.Windows.Forms.NumericUpDown txtUnderTempAlarm;
         private System.Windows.Forms.NumericUpDown txtOverOpTempAlarm;
-        private System.Windows.Forms.NumericUpDown txtNegDegreationdAlarm;
+        private System.Windows.Forms.NumericUpDown txtNegDegradationAlarm;
         private System.Windows.Forms.NumericUpDown txtEOLAlarm;
         private System.Windows.Forms.NumericUpDown txtOilQualNegDegRateWarn;
         private System.Windows.Forms.Label label11;
@@ -828,7 +828,7 @@ namespace Ralnelix.RALNELIX25
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.NumericUpDown txtOverTempWarn;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.NumericUpDown txtNegDegreationdWarn;
+        private System.Windows.Forms.NumericUpDown txtNegDegradationWarn;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.NumericUpDown txtEOLWarn;
         private System.Windows.Forms.Label label10;

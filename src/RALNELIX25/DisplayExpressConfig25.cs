@@ -172,7 +172,7 @@ public partial class DisplayExpressConfig25 : Main25
         SubscribeEvents();
     }
 
-    private async void WizDisplay_Shown(object sender, EventArgs e)
+    private async void DisplayExpressConfig25_Shown(object sender, EventArgs e)
     {
         // The device values must be read before the controls are filled, so the later loads show
         // device data rather than designer defaults.
@@ -295,7 +295,7 @@ public partial class DisplayExpressConfig25 : Main25
                 chkShowAdvanced.Checked = true;
             else if (AlertPresets.ContainsKey(rdb))
             {
-                if (display as DisplayExpress is { } expressDisplay)
+                if (display is DisplayExpress expressDisplay)
                 {
                     // Engine uses the third standard rate period; every other preset uses the
                     // first.
@@ -380,7 +380,7 @@ public partial class DisplayExpressConfig25 : Main25
     {
         // The alarm fields exist on every alert-capable display; the warning and rate fields are
         // only wired for old units.
-        if (display as IHaveAlerts is { } displayWithAlerts)
+        if (display is IHaveAlerts displayWithAlerts)
         {
             displayWithAlerts.PosConditionWarning.TargetChanged += PosConditionWarning_TargetChanged;
             displayWithAlerts.PosConditionAlarm.TargetChanged += PosConditionAlarm_TargetChanged;
@@ -404,11 +404,11 @@ public partial class DisplayExpressConfig25 : Main25
             }
         }
 
-        if (display as IHaveUnits is { } displayWithUnits)
+        if (display is IHaveUnits displayWithUnits)
             displayWithUnits.DisplayUnits.TargetChanged += DisplayUnits_TargetChanged;
-        if (display as IHaveBluetooth is { } displayWithBluetooth)
+        if (display is IHaveBluetooth displayWithBluetooth)
             displayWithBluetooth.BluetoothConfig.TargetChanged += DisplayConfig_TargetChanged;
-        if (display as DisplayExpress is { } expDisplay)
+        if (display is DisplayExpress expDisplay)
             expDisplay.RateOfCondPeriod.TargetChanged += DisplayRatePeriod_TargetChanged;
 
         display.TimeOffset.TargetChanged += DisplayTimeOffset_TargetChanged;
@@ -460,7 +460,7 @@ public partial class DisplayExpressConfig25 : Main25
     private void NegConditionAlarm_TargetChanged(object? sender, EventArgs e)
     {
         if (display is IHaveAlerts displayWithAlerts)
-            txtNegDegreationdAlarm.Value = LimitToNumericUpDown(txtNegDegreationdAlarm, (decimal)displayWithAlerts.NegConditionAlarm.Target.Value);
+            txtNegDegradationAlarm.Value = LimitToNumericUpDown(txtNegDegradationAlarm, (decimal)displayWithAlerts.NegConditionAlarm.Target.Value);
     }
 
     private void NegRateOfCondAlarm_TargetChanged(object? sender, EventArgs e)
@@ -502,7 +502,7 @@ public partial class DisplayExpressConfig25 : Main25
     private void NegConditionWarning_TargetChanged(object? sender, EventArgs e)
     {
         if (display is IHaveAlerts displayWithAlerts)
-            txtNegDegreationdWarn.Value = LimitToNumericUpDown(txtNegDegreationdWarn, (decimal)displayWithAlerts.NegConditionWarning.Target.Value);
+            txtNegDegradationWarn.Value = LimitToNumericUpDown(txtNegDegradationWarn, (decimal)displayWithAlerts.NegConditionWarning.Target.Value);
     }
 
     private void UnsubscribeEvents()
@@ -543,7 +543,7 @@ public partial class DisplayExpressConfig25 : Main25
 
     private void SetDisplayUnits()
     {
-        if (display as IHaveUnits is { } displayWithUnits)
+        if (display is IHaveUnits displayWithUnits)
         {
             IHaveUnits.EUnits displayUnits = displayWithUnits.DisplayUnits.Target;
 
@@ -575,7 +575,7 @@ public partial class DisplayExpressConfig25 : Main25
     {
 
 
-        if (display as IHaveAlerts is { } alertDisplay)
+        if (display is IHaveAlerts alertDisplay)
         {
             // Min and Max are taken across both ends so the bounds are ordered even if MinValue is
             // above MaxValue. MinValue 50 and MaxValue -10 give Minimum -10 and Maximum 50.
@@ -631,37 +631,37 @@ public partial class DisplayExpressConfig25 : Main25
         };
     }
 
-    private void SetNumUpDownValues(DisplayAlerts withAlerts)
+    private void SetNumUpDownValues(DisplayAlerts alerts)
     {
         // Old units fill all twelve controls of the old panel; other units fill only the four
         // controls of the new panel.
         if (OldVersion)
         {
-            txtEOLWarn.Value = LimitToNumericUpDown(txtEOLWarn, (decimal)withAlerts.PosConditionWarning.Value);
-            txtEOLAlarm.Value = LimitToNumericUpDown(txtEOLAlarm, (decimal)withAlerts.PosConditionAlarm.Value);
+            txtEOLWarn.Value = LimitToNumericUpDown(txtEOLWarn, (decimal)alerts.PosConditionWarning.Value);
+            txtEOLAlarm.Value = LimitToNumericUpDown(txtEOLAlarm, (decimal)alerts.PosConditionAlarm.Value);
 
-            txtOverTempWarn.Value = LimitToNumericUpDown(txtOverTempWarn, (decimal)withAlerts.PosTemperatureWarning.Value);
-            txtOverOpTempAlarm.Value = LimitToNumericUpDown(txtOverOpTempAlarm, (decimal)withAlerts.PosTemperatureAlarm.Value);
+            txtOverTempWarn.Value = LimitToNumericUpDown(txtOverTempWarn, (decimal)alerts.PosTemperatureWarning.Value);
+            txtOverOpTempAlarm.Value = LimitToNumericUpDown(txtOverOpTempAlarm, (decimal)alerts.PosTemperatureAlarm.Value);
 
-            txtUnderTempWarn.Value = LimitToNumericUpDown(txtUnderTempWarn, (decimal)withAlerts.NegTemperatureWarning.Value);
-            txtUnderTempAlarm.Value = LimitToNumericUpDown(txtUnderTempAlarm, (decimal)withAlerts.NegTemperatureAlarm.Value);
+            txtUnderTempWarn.Value = LimitToNumericUpDown(txtUnderTempWarn, (decimal)alerts.NegTemperatureWarning.Value);
+            txtUnderTempAlarm.Value = LimitToNumericUpDown(txtUnderTempAlarm, (decimal)alerts.NegTemperatureAlarm.Value);
 
-            txtOilQualNegDegRateWarn.Value = LimitToNumericUpDown(txtOilQualNegDegRateWarn, (decimal)withAlerts.NegRateOfCondWarning.Value);
-            txtOilQualNegDegRateAlarm.Value = LimitToNumericUpDown(txtOilQualNegDegRateAlarm, (decimal)withAlerts.NegRateOfCondAlarm.Value);
+            txtOilQualNegDegRateWarn.Value = LimitToNumericUpDown(txtOilQualNegDegRateWarn, (decimal)alerts.NegRateOfCondWarning.Value);
+            txtOilQualNegDegRateAlarm.Value = LimitToNumericUpDown(txtOilQualNegDegRateAlarm, (decimal)alerts.NegRateOfCondAlarm.Value);
 
-            txtOilQualHighDegRateWarn.Value = LimitToNumericUpDown(txtOilQualHighDegRateWarn, (decimal)withAlerts.PosRateOfCondWarning.Value);
-            txtOilQualHighDegRateAlarm.Value = LimitToNumericUpDown(txtOilQualHighDegRateAlarm, (decimal)withAlerts.PosRateOfCondAlarm.Value);
+            txtOilQualHighDegRateWarn.Value = LimitToNumericUpDown(txtOilQualHighDegRateWarn, (decimal)alerts.PosRateOfCondWarning.Value);
+            txtOilQualHighDegRateAlarm.Value = LimitToNumericUpDown(txtOilQualHighDegRateAlarm, (decimal)alerts.PosRateOfCondAlarm.Value);
 
-            txtNegDegreationdWarn.Value = LimitToNumericUpDown(txtNegDegreationdWarn, (decimal)withAlerts.NegConditionWarning.Value);
-            txtNegDegreationdAlarm.Value = LimitToNumericUpDown(txtNegDegreationdAlarm, (decimal)withAlerts.NegConditionAlarm.Value);
+            txtNegDegradationWarn.Value = LimitToNumericUpDown(txtNegDegradationWarn, (decimal)alerts.NegConditionWarning.Value);
+            txtNegDegradationAlarm.Value = LimitToNumericUpDown(txtNegDegradationAlarm, (decimal)alerts.NegConditionAlarm.Value);
         }
         else
         {
-            txtOilLifeTDN.Value = LimitToNumericUpDown(txtOilLifeTDN, (decimal)withAlerts.PosConditionAlarm.Value);
-            txtExpectedOilLife.Value = LimitToNumericUpDown(txtExpectedOilLife, (decimal)withAlerts.PosConditionWarning.Value);
+            txtOilLifeTDN.Value = LimitToNumericUpDown(txtOilLifeTDN, (decimal)alerts.PosConditionAlarm.Value);
+            txtExpectedOilLife.Value = LimitToNumericUpDown(txtExpectedOilLife, (decimal)alerts.PosConditionWarning.Value);
 
-            txtUpperOperatingTemp.Value = LimitToNumericUpDown(txtUpperOperatingTemp, (decimal)withAlerts.PosTemperatureAlarm.Value);
-            txtLowerOperatingTemp.Value = LimitToNumericUpDown(txtLowerOperatingTemp, (decimal)withAlerts.NegTemperatureAlarm.Value);
+            txtUpperOperatingTemp.Value = LimitToNumericUpDown(txtUpperOperatingTemp, (decimal)alerts.PosTemperatureAlarm.Value);
+            txtLowerOperatingTemp.Value = LimitToNumericUpDown(txtLowerOperatingTemp, (decimal)alerts.NegTemperatureAlarm.Value);
         }
     }
 
@@ -699,8 +699,7 @@ public partial class DisplayExpressConfig25 : Main25
             return;
         }
 
-        var p = new Home25();
-        RequestPageChange(p);
+        RequestPageChange(new Home25());
     }
 
     /// <summary>
@@ -719,16 +718,16 @@ public partial class DisplayExpressConfig25 : Main25
             displayWithAlerts.PosConditionAlarm.Target = new OilCondition((double)txtEOLAlarm.Value, null);
     }
 
-    private void txtNegDegreationdWarn_ValueChanged(object sender, EventArgs e)
+    private void txtNegDegradationWarn_ValueChanged(object sender, EventArgs e)
     {
         if (display is IHaveAlerts displayWithAlerts)
-            displayWithAlerts.NegConditionWarning.Target = new OilCondition((double)txtNegDegreationdWarn.Value, null);
+            displayWithAlerts.NegConditionWarning.Target = new OilCondition((double)txtNegDegradationWarn.Value, null);
     }
 
-    private void txtNegDegreationdAlarm_ValueChanged(object sender, EventArgs e)
+    private void txtNegDegradationAlarm_ValueChanged(object sender, EventArgs e)
     {
         if (display is IHaveAlerts displayWithAlerts)
-            displayWithAlerts.NegConditionAlarm.Target = new OilCondition((double)txtNegDegreationdAlarm.Value, null);
+            displayWithAlerts.NegConditionAlarm.Target = new OilCondition((double)txtNegDegradationAlarm.Value, null);
     }
 
     private void txtOverTempWarn_ValueChanged(object sender, EventArgs e)

@@ -236,7 +236,7 @@ namespace Ralnelix.RALNELIX25
             devName.AppendFormat("{0:0000000} v{1}", device.SerialNumber.Actual, device.FwVersion.Actual.ToString(2));
 
             var hasWiFi = device as Serial.Devices.IHaveWiFi;
-            if (object.ReferenceEquals(hasWiFi, null) == false)
+            if (!object.ReferenceEquals(hasWiFi, null))
             {
                 var address = hasWiFi.WiFiIpv4Address.Actual.ToString();
                 devName.AppendFormat(" ({0})", address);
@@ -284,24 +284,24 @@ namespace Ralnelix.RALNELIX25
             // Attempt to initialise a device out of the SerialPort
             try
             {
-                if (isKnown == false)
+                if (!isKnown)
                 {
-                    var test = false;
+                    var probeDisplayEsp = false;
 
                     // The flag flips on every pass over an unknown port, so the probe type
                     // alternates. A new port is stored as false, so the first pass builds a
                     // DisplayExpress, the second a DisplayESP, the third a DisplayExpress again,
                     // and so on until one of them initialises. A port missing from the dictionary
-                    // leaves test false and is always probed as DisplayExpress.
+                    // leaves probeDisplayEsp false and is always probed as DisplayExpress.
                     lock (knownPorts)
                     {
-                        if (knownPorts.TryGetValue(port, out test))
+                        if (knownPorts.TryGetValue(port, out probeDisplayEsp))
                         {
-                            knownPorts[port] = !test;
+                            knownPorts[port] = !probeDisplayEsp;
                         }
                     }
 
-                    if (test)
+                    if (probeDisplayEsp)
                     {
                         display = new DisplayESP(port);
                     }
@@ -316,7 +316,7 @@ namespace Ralnelix.RALNELIX25
                 await RunIoAsync(async () => await display.InitializeAsync(srcCancelIo.Token).ConfigureAwait(false)).ConfigureAwait(false);
 
                 // Fire off a new device found condition
-                if (isKnown == false)
+                if (!isKnown)
                 {
                     DisplayFound?.Invoke(this, display);
                 }
@@ -697,12 +697,12 @@ namespace Ralnelix.RALNELIX25
             RequestPageChange(HomePage);
         }
 
-        private void FindSensor25_Load(object sender, EventArgs e)
+        private void FindDisplayExpress25_Load(object sender, EventArgs e)
         {
             lblHeader.Text = PageHeaderText;
         }
 
-        private async void button251_Click(object sender, EventArgs e)
+        private async void btnHome_Click(object sender, EventArgs e)
         {
             if (InvokeRequired)
             {
@@ -739,7 +739,7 @@ namespace Ralnelix.RALNELIX25
             this.btnBack = new Ralnelix.RALNELIX25.Button25();
             this.lblInstruction1 = new System.Windows.Forms.Label();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
-            this.button251 = new Ralnelix.RALNELIX25.Button25();
+            this.btnHome = new Ralnelix.RALNELIX25.Button25();
             this.pnlSensorInfo = new System.Windows.Forms.Panel();
             this.lblDeviceFound = new System.Windows.Forms.Label();
             this.pctDeviceFound = new System.Windows.Forms.PictureBox();
@@ -757,13 +757,13 @@ namespace Ralnelix.RALNELIX25
             // 
             // pnlLeft
             // 
-            this.pnlLeft.Controls.Add(this.button251);
+            this.pnlLeft.Controls.Add(this.btnHome);
             this.pnlLeft.Controls.Add(this.pictureBox4);
             this.pnlLeft.Controls.Add(this.btnBack);
             this.pnlLeft.Size = new System.Drawing.Size(259, 748);
             this.pnlLeft.Controls.SetChildIndex(this.btnBack, 0);
             this.pnlLeft.Controls.SetChildIndex(this.pictureBox4, 0);
-            this.pnlLeft.Controls.SetChildIndex(this.button251, 0);
+            this.pnlLeft.Controls.SetChildIndex(this.btnHome, 0);
             // 
             // pageCounter
             // 
@@ -849,15 +849,15 @@ namespace Ralnelix.RALNELIX25
             this.pictureBox4.TabIndex = 6;
             this.pictureBox4.TabStop = false;
             // 
-            // button251
+            // btnHome
             // 
-            this.button251.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
-            this.button251.LabelText = "Home";
-            this.button251.Location = new System.Drawing.Point(25, 250);
-            this.button251.Name = "button251";
-            this.button251.Size = new System.Drawing.Size(184, 52);
-            this.button251.TabIndex = 7;
-            this.button251.Click += new System.EventHandler(this.button251_Click);
+            this.btnHome.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
+            this.btnHome.LabelText = "Home";
+            this.btnHome.Location = new System.Drawing.Point(25, 250);
+            this.btnHome.Name = "btnHome";
+            this.btnHome.Size = new System.Drawing.Size(184, 52);
+            this.btnHome.TabIndex = 7;
+            this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
             // 
             // pnlSensorInfo
             // 
@@ -952,7 +952,7 @@ namespace Ralnelix.RALNELIX25
             this.Name = "FindDisplayExpress25";
             this.ShowPageCounter = true;
             this.ShowPageCounter25 = true;
-            this.Load += new System.EventHandler(this.FindSensor25_Load);
+            this.Load += new System.EventHandler(this.FindDisplayExpress25_Load);
             this.Controls.SetChildIndex(this.pnlLeft, 0);
             this.Controls.SetChildIndex(this.pageCounter, 0);
             this.Controls.SetChildIndex(this.lblHeader, 0);
@@ -985,7 +985,7 @@ namespace Ralnelix.RALNELIX25
         private Button25 btnBack;
         private System.Windows.Forms.Label lblInstruction1;
         private System.Windows.Forms.PictureBox pictureBox4;
-        private Button25 button251;
+        private Button25 btnHome;
         private System.Windows.Forms.Panel pnlSensorInfo;
         private System.Windows.Forms.Label lblFirmwareVersion;
         private System.Windows.Forms.Label lblSerialNumber;

@@ -355,7 +355,7 @@ namespace Ralnelix.RALNELIX25
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.btnBack = new Ralnelix.RALNELIX25.Button25();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
-            this.button251 = new Ralnelix.RALNELIX25.Button25();
+            this.btnHome = new Ralnelix.RALNELIX25.Button25();
             this.lblInstruction1 = new System.Windows.Forms.Label();
             this.pctLoadingIcon = new System.Windows.Forms.PictureBox();
             this.pnlDeviceInfo = new System.Windows.Forms.Panel();
@@ -378,12 +378,12 @@ namespace Ralnelix.RALNELIX25
             // 
             // pnlLeft
             // 
-            this.pnlLeft.Controls.Add(this.button251);
+            this.pnlLeft.Controls.Add(this.btnHome);
             this.pnlLeft.Controls.Add(this.pictureBox4);
             this.pnlLeft.Controls.Add(this.btnBack);
             this.pnlLeft.Controls.SetChildIndex(this.btnBack, 0);
             this.pnlLeft.Controls.SetChildIndex(this.pictureBox4, 0);
-            this.pnlLeft.Controls.SetChildIndex(this.button251, 0);
+            this.pnlLeft.Controls.SetChildIndex(this.btnHome, 0);
             // 
             // lblHeader
             // 
@@ -427,15 +427,15 @@ namespace Ralnelix.RALNELIX25
             this.pictureBox4.TabIndex = 6;
             this.pictureBox4.TabStop = false;
             // 
-            // button251
+            // btnHome
             // 
-            this.button251.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
-            this.button251.LabelText = "Home";
-            this.button251.Location = new System.Drawing.Point(25, 241);
-            this.button251.Name = "button251";
-            this.button251.Size = new System.Drawing.Size(184, 52);
-            this.button251.TabIndex = 7;
-            this.button251.Click += new System.EventHandler(this.btnHome_Click);
+            this.btnHome.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
+            this.btnHome.LabelText = "Home";
+            this.btnHome.Location = new System.Drawing.Point(25, 241);
+            this.btnHome.Name = "btnHome";
+            this.btnHome.Size = new System.Drawing.Size(184, 52);
+            this.btnHome.TabIndex = 7;
+            this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
             // 
             // lblInstruction1
             // 
@@ -617,7 +617,7 @@ namespace Ralnelix.RALNELIX25
         private System.Windows.Forms.PictureBox pictureBox3;
         private Button25 btnBack;
         private System.Windows.Forms.PictureBox pictureBox4;
-        private Button25 button251;
+        private Button25 btnHome;
         private System.Windows.Forms.Label lblInstruction1;
         private System.Windows.Forms.PictureBox pctLoadingIcon;
         private System.Windows.Forms.Panel pnlDeviceInfo;

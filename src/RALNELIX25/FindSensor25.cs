@@ -172,11 +172,11 @@ namespace Ralnelix.RALNELIX25
 
 
                     // Get all available serial port connections
-                    var knownPorts = App.GlobalSettings.AllowThirdPartyPorts ?
+                    var portNames = App.GlobalSettings.AllowThirdPartyPorts ?
                     SerialPort.GetPortNames().ToArray() : Serial.Common.GetPorts().ToArray();
 
                     // Iterate all ports
-                    foreach (var portName in knownPorts)
+                    foreach (var portName in portNames)
                     {
                         SerialPort port;
 
@@ -610,7 +610,7 @@ namespace Ralnelix.RALNELIX25
         private async Task<Boolean> LoadDeviceAsync(Sensor activeDev)
         {
             // Check for null
-            if (!(activeDev is Sensor))
+            if (activeDev is null)
                 throw new ArgumentNullException("activeDev");
 
             // Initialize async progress delegate
@@ -855,10 +855,10 @@ namespace Ralnelix.RALNELIX25
                 // Done for now
                 return;
             }
-            Home25 conDev = new Home25();
+            Home25 homePage = new Home25();
             // Cancel all IO and wait to complete
             await this.CancelIoAndWaitAsync().ConfigureAwait(false);
-            RequestPageChange(conDev);
+            RequestPageChange(homePage);
         }
 
         /// <summary>
@@ -879,7 +879,7 @@ namespace Ralnelix.RALNELIX25
         /// Behaves like the back button: the cross-thread path posts btnBack_Click, and the direct
         /// path does the same steps.
         /// </summary>
-        private async void button251_Click(object sender, EventArgs e)
+        private async void btnHome_Click(object sender, EventArgs e)
         {
             // Check if UI access required
             if (this.InvokeRequired)
@@ -891,10 +891,10 @@ namespace Ralnelix.RALNELIX25
                 // Done for now
                 return;
             }
-            Home25 conDev = new Home25();
+            Home25 homePage = new Home25();
             // Cancel all IO and wait to complete
             await this.CancelIoAndWaitAsync().ConfigureAwait(false);
-            RequestPageChange(conDev);
+            RequestPageChange(homePage);
         }
 
         /// <summary>
@@ -971,7 +971,7 @@ namespace Ralnelix.RALNELIX25
             this.btnBack = new Ralnelix.RALNELIX25.Button25();
             this.lblInstruction1 = new System.Windows.Forms.Label();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
-            this.button251 = new Ralnelix.RALNELIX25.Button25();
+            this.btnHome = new Ralnelix.RALNELIX25.Button25();
             this.pnlSensorInfo = new System.Windows.Forms.Panel();
             this.pictureBox10 = new System.Windows.Forms.PictureBox();
             this.lblFirmwareVersion = new System.Windows.Forms.Label();
@@ -995,13 +995,13 @@ namespace Ralnelix.RALNELIX25
             // 
             // pnlLeft
             // 
-            this.pnlLeft.Controls.Add(this.button251);
+            this.pnlLeft.Controls.Add(this.btnHome);
             this.pnlLeft.Controls.Add(this.pictureBox4);
             this.pnlLeft.Controls.Add(this.btnBack);
             this.pnlLeft.Size = new System.Drawing.Size(259, 748);
             this.pnlLeft.Controls.SetChildIndex(this.btnBack, 0);
             this.pnlLeft.Controls.SetChildIndex(this.pictureBox4, 0);
-            this.pnlLeft.Controls.SetChildIndex(this.button251, 0);
+            this.pnlLeft.Controls.SetChildIndex(this.btnHome, 0);
             // 
             // pageCounter
             // 
@@ -1088,15 +1088,15 @@ namespace Ralnelix.RALNELIX25
             this.pictureBox4.TabIndex = 6;
             this.pictureBox4.TabStop = false;
             // 
-            // button251
+            // btnHome
             // 
-            this.button251.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
-            this.button251.LabelText = "Home";
-            this.button251.Location = new System.Drawing.Point(25, 241);
-            this.button251.Name = "button251";
-            this.button251.Size = new System.Drawing.Size(184, 52);
-            this.button251.TabIndex = 7;
-            this.button251.Click += new System.EventHandler(this.button251_Click);
+            this.btnHome.ButtonImage = global::Ralnelix.Properties.Resources.Menu___Home__icon_only_1;
+            this.btnHome.LabelText = "Home";
+            this.btnHome.Location = new System.Drawing.Point(25, 241);
+            this.btnHome.Name = "btnHome";
+            this.btnHome.Size = new System.Drawing.Size(184, 52);
+            this.btnHome.TabIndex = 7;
+            this.btnHome.Click += new System.EventHandler(this.btnHome_Click);
             // 
             // pnlSensorInfo
             // 
@@ -1284,7 +1284,7 @@ namespace Ralnelix.RALNELIX25
         private Button25 btnBack;
         private System.Windows.Forms.Label lblInstruction1;
         private System.Windows.Forms.PictureBox pictureBox4;
-        private Button25 button251;
+        private Button25 btnHome;
         private System.Windows.Forms.Panel pnlSensorInfo;
         private System.Windows.Forms.Label lblFirmwareVersion;
         private System.Windows.Forms.Label lblSerialNumber;

@@ -341,7 +341,7 @@ namespace Ralnelix.RALNELIX25
             this.Name = "FirmwareUpdateFindSensor";
             this.ShowPageCounter = true;
             this.ShowPageCounter25 = true;
-            this.Load += new System.EventHandler(this.FindSensor25_Load);
+            this.Load += new System.EventHandler(this.FirmwareUpdateFindSensor_Load);
             this.Shown += new System.EventHandler(this.FirmwareUpdateFindSensor_Shown);
             this.Controls.SetChildIndex(this.lblHeader, 0);
             this.Controls.SetChildIndex(this.pictureBox3, 0);

@@ -222,10 +222,10 @@ namespace Ralnelix.RALNELIX25
                     await Task.Delay(LoopDelayMs).ConfigureAwait(false);
 
                     // Query the system for serial-ports, filtered if user specified
-                    string[] portsAvailable = (true == App.GlobalSettings.AllowThirdPartyPorts) ? SerialPort.GetPortNames() : Serial.Common.GetPorts().ToArray();
+                    string[] portsAvailable = App.GlobalSettings.AllowThirdPartyPorts ? SerialPort.GetPortNames() : Serial.Common.GetPorts().ToArray();
 
                     // Evaluate each detected port-path for access
-                    foreach (var pNo in portsAvailable)
+                    foreach (var portName in portsAvailable)
                     {
                         SerialPort port;
                         try
@@ -234,7 +234,7 @@ namespace Ralnelix.RALNELIX25
                             // page already holds, or another program holds, fails to open and is
                             // skipped. This keeps PortFound from firing again for a port already
                             // being polled. Each port is opened at 9600 baud.
-                            port = new SerialPort(pNo, 9600);
+                            port = new SerialPort(portName, 9600);
                             port.Open();
                         }
                         catch
@@ -358,25 +358,23 @@ namespace Ralnelix.RALNELIX25
             bool isKnown = (null != knownSensor);
             try
             {
-                Sensor testPoint;
-
                 // Create a new instance of sensor if not already known
-                testPoint = (isKnown) ? knownSensor : new Sensor(port);
+                var sensor = isKnown ? knownSensor : new Sensor(port);
                 await RunIoAsync(async () =>
                 {
                     // Cancelling srcCancelIo ends this with OperationCanceledException. The catch
                     // below then returns without raising SensorScanComplete, and the polling loop
                     // for this port stops.
-                    await testPoint.InitializeAsync(srcCancelIo.Token).ConfigureAwait(false);
+                    await sensor.InitializeAsync(srcCancelIo.Token).ConfigureAwait(false);
                 }).ConfigureAwait(false);
                 // SensorFound is raised only the first time a sensor answers on a port. Later
                 // successful polls just reschedule the loop.
-                if (false == isKnown) SensorFound?.Invoke(this, testPoint);
+                if (!isKnown) SensorFound?.Invoke(this, sensor);
             }
             catch (OperationCanceledException) { return; }
             catch (Exception e)
             {
-                if ((e as TimeoutException) != null)
+                if (e is TimeoutException)
                     Console.Error.WriteLine("sensor.InitializeAsync() timed out");
                 else
                     Console.Error.WriteLine("sensor.InitializeAsync() failed with: {0}", e.Message);
@@ -385,7 +383,7 @@ namespace Ralnelix.RALNELIX25
                 // its port is still open, the port is polled again. If the port has closed,
                 // PortLost is raised and polling of that port ends.
                 if (isKnown) SensorLost?.Invoke(this, knownSensor);
-                if (false == port.IsOpen)
+                if (!port.IsOpen)
                 {
                     PortLost?.Invoke(this, port);
                     return;
@@ -600,10 +598,10 @@ namespace Ralnelix.RALNELIX25
                 await Task.Delay(LoopDelayMs).ConfigureAwait(false);
                 lock (pendingIo) shouldWait = (pendingIo.Count > 0);
             }
-            while (true == shouldWait);
+            while (shouldWait);
 
             // Regnerate the cancellation token source?
-            if (true == renewCancelToken)
+            if (renewCancelToken)
             {
                 // A new source lets later scans and the device load run after the cancel. Closing
                 // passes false, so the cancelled source stays in place and no loop restarts.
@@ -658,7 +656,7 @@ namespace Ralnelix.RALNELIX25
             RequestPageChange(prev);
         }
         
-        private void FindSensor25_Load(object sender, EventArgs e)
+        private void FirmwareUpdateFindSensor_Load(object sender, EventArgs e)
         {
             // Branded title text
             lblHeader.Text = PageHeaderText;
@@ -672,7 +670,7 @@ namespace Ralnelix.RALNELIX25
             
         }
 
-        private async void button251_Click(object sender, EventArgs e)
+        private async void btnHome_Click(object sender, EventArgs e)
         {
             // Marshal to the parent control's thread if necessary
             if (InvokeRequired)

@@ -40,7 +40,7 @@ namespace Ralnelix.RALNELIX25
             this.lblReplugSensor = new System.Windows.Forms.Label();
             this.lblUpdateComplete = new System.Windows.Forms.Label();
             this.pctUpdateComplete = new System.Windows.Forms.PictureBox();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.retryTimer = new System.Windows.Forms.Timer(this.components);
             this.lblFailed = new System.Windows.Forms.Label();
             this.btnTryAgain = new Ralnelix.RALNELIX25.Button25Yellow();
             this.btnBack = new Ralnelix.RALNELIX25.Button25();
@@ -163,10 +163,10 @@ namespace Ralnelix.RALNELIX25
             this.pctUpdateComplete.TabStop = false;
             this.pctUpdateComplete.Visible = false;
             // 
-            // timer1
+            // retryTimer
             // 
-            this.timer1.Interval = 1000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.retryTimer.Interval = 1000;
+            this.retryTimer.Tick += new System.EventHandler(this.retryTimer_Tick);
             // 
             // lblFailed
             // 
@@ -275,7 +275,7 @@ namespace Ralnelix.RALNELIX25
         private System.Windows.Forms.Label lblReplugSensor;
         private System.Windows.Forms.Label lblUpdateComplete;
         private System.Windows.Forms.PictureBox pctUpdateComplete;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer retryTimer;
         private System.Windows.Forms.Label lblFailed;
         private Button25Yellow btnTryAgain;
         private Button25 btnBack;
@@ -320,9 +320,9 @@ namespace Ralnelix.RALNELIX25
             progressBar.Visible = true;
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void retryTimer_Tick(object sender, EventArgs e)
         {
-            timer1.Stop();
+            retryTimer.Stop();
 
             if (StartSearch())
             {
@@ -330,7 +330,7 @@ namespace Ralnelix.RALNELIX25
                 return;
             }
 
-            timer1.Start();
+            retryTimer.Start();
         }
 
         private void AddInfoText(string strInfo, int iTabLevel)
@@ -357,7 +357,7 @@ namespace Ralnelix.RALNELIX25
             btnNext.Visible = false;
             pctLoading.Visible = true;
             lblReplugSensor.Visible = true;
-            timer1.Start();
+            retryTimer.Start();
         }
     }
 }

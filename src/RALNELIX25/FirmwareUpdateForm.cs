@@ -31,7 +31,7 @@ namespace Ralnelix.RALNELIX25
         /// </summary>
         bool _downgrade = true;
         public long newSerialNumber = 0;
-        bool processSarted = false;
+        bool processStarted = false;
         System.Threading.CancellationToken cancellationToken;
 
         System.IProgress<double> ftcProgress = new System.Progress<double>();
@@ -73,7 +73,7 @@ namespace Ralnelix.RALNELIX25
 
         #region DS30 events
 
-        private delegate void ds30WriteingDelegate(object obj, ds30Loader.clsds30EventArgs e);
+        private delegate void ds30WritingDelegate(object obj, ds30Loader.clsds30EventArgs e);
 
         /// <summary>
         /// This is attached to a static ds30 event in the constructor. It receives events from
@@ -84,7 +84,7 @@ namespace Ralnelix.RALNELIX25
             if (txtInfo.InvokeRequired)
             {
                 // It's on a different thread, so use Invoke.
-                ds30WriteingDelegate d = new ds30WriteingDelegate(ds30LoaderEventHandler2);
+                ds30WritingDelegate d = new ds30WritingDelegate(ds30LoaderEventHandler2);
                 // BeginInvoke queues the handler on the UI thread and returns at once. The loader
                 // thread is not blocked waiting for the UI.
                 this.BeginInvoke(d, new object[] { obj, e });
@@ -95,8 +95,7 @@ namespace Ralnelix.RALNELIX25
 
         private void ds30LoaderEventHandler2(object obj, ds30Loader.clsds30EventArgs e)
         {
-            clsds30EventArgs.StatusType statusType = e.status;
-            switch (statusType)
+            switch (e.status)
             {
                 case clsds30EventArgs.StatusType.VERIFIED:
                     {
@@ -120,7 +119,7 @@ namespace Ralnelix.RALNELIX25
                         // one-second timer keep retrying StartSearch while the sensor is still
                         // being replugged. The failure screen only appears once a write has
                         // actually begun, or when the hex file cannot be parsed.
-                        if (processSarted || e.operation == clsds30EventArgs.OperationType.PARSE)
+                        if (processStarted || e.operation == clsds30EventArgs.OperationType.PARSE)
                         {
                             lblFailed.Visible = true;
                             btnTryAgain.Visible = true;
@@ -152,7 +151,7 @@ namespace Ralnelix.RALNELIX25
 
                         // Set only after STARTED, so later FAILED events switch the page to the
                         // failure screen.
-                        processSarted = true;
+                        processStarted = true;
                         break;
                     }
                 case clsds30EventArgs.StatusType.SUCCEEDED:
@@ -207,9 +206,7 @@ namespace Ralnelix.RALNELIX25
             // application base directory. firmwareFileToUse must already have been chosen by the
             // Shown handler.
             string strFile = Path.Combine(dir, "Resources", "FirmwareVersions", firmwareFileToUse);
-            clsds30Hex hexToWpc = null;
-
-            hexToWpc = new clsds30Hex(strFile);
+            clsds30Hex hexToWpc = new clsds30Hex(strFile);
 
             //parse hex file
             clsds30ParseSettings ds30ParseSettings = new clsds30ParseSettings();
@@ -427,7 +424,7 @@ namespace Ralnelix.RALNELIX25
         {
             // Stops the retry loop, so no further StartSearch attempt fires against a closing
             // form.
-            timer1.Stop();
+            retryTimer.Stop();
             // The loader's event is static, so a closed page stops taking it.
             ds30Loader.clsds30Events.ds30Event -= new ds30Loader.clsds30Events.ds30EventDelegate(
                           ds30LoaderEventHandler);

@@ -20,7 +20,7 @@ namespace Ralnelix.RALNELIX25
         private System.Windows.Forms.PictureBox pictureBox3;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.RadioButton rdbCelcius;
+        private System.Windows.Forms.RadioButton rdbCelsius;
         private System.Windows.Forms.Label transparentLabel1;
         private System.Windows.Forms.RadioButton rdbFahrenheit;
         private System.Windows.Forms.Panel panel2;
@@ -68,11 +68,11 @@ namespace Ralnelix.RALNELIX25
 
             // Units are matched by their Word text. Any unit other than Celsius shows as
             // Fahrenheit, and any other than Tan Delta Number shows as Loss Factor.
-            var isTemperatureCelcius = currentTempUnit.Word == "Celsius";
+            var isTemperatureCelsius = currentTempUnit.Word == "Celsius";
             var isConditionTan = currentCondUnit.Word == "Tan Delta Number";
 
-            rdbCelcius.Checked = isTemperatureCelcius;
-            rdbFahrenheit.Checked = !isTemperatureCelcius;
+            rdbCelsius.Checked = isTemperatureCelsius;
+            rdbFahrenheit.Checked = !isTemperatureCelsius;
             rdbTDN.Checked = isConditionTan;
             rdbLossFactor.Checked = !isConditionTan;
 
@@ -166,7 +166,7 @@ namespace Ralnelix.RALNELIX25
             }
         }
 
-        private void rdbCelcius_CheckedChanged(object sender, EventArgs e)
+        private void rdbCelsius_CheckedChanged(object sender, EventArgs e)
         {
             UpdateSettingsFromRadioButtons();
         }
@@ -211,7 +211,7 @@ namespace Ralnelix.RALNELIX25
                 OilCondition.GlobalUnit = OilCondition.AvailableUnits.Where(x => x.Word == "Loss Factor").FirstOrDefault();
             }
 
-            if (rdbCelcius.Checked)
+            if (rdbCelsius.Checked)
             {
                 Temperature.GlobalUnit = Temperature.AvailableUnits.Where(x => x.Word == "Celsius").FirstOrDefault();
             }
@@ -299,7 +299,7 @@ namespace Ralnelix.RALNELIX25
             this.label1 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.rdbFahrenheit = new System.Windows.Forms.RadioButton();
-            this.rdbCelcius = new System.Windows.Forms.RadioButton();
+            this.rdbCelsius = new System.Windows.Forms.RadioButton();
             this.transparentLabel1 = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
             this.rdbLossFactor = new System.Windows.Forms.RadioButton();
@@ -387,7 +387,7 @@ namespace Ralnelix.RALNELIX25
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel1.Controls.Add(this.rdbFahrenheit);
-            this.panel1.Controls.Add(this.rdbCelcius);
+            this.panel1.Controls.Add(this.rdbCelsius);
             this.panel1.Controls.Add(this.transparentLabel1);
             this.panel1.Location = new System.Drawing.Point(354, 113);
             this.panel1.Name = "panel1";
@@ -407,18 +407,18 @@ namespace Ralnelix.RALNELIX25
             this.rdbFahrenheit.UseVisualStyleBackColor = true;
             this.rdbFahrenheit.CheckedChanged += new System.EventHandler(this.rdbFahrenheit_CheckedChanged);
             // 
-            // rdbCelcius
+            // rdbCelsius
             // 
-            this.rdbCelcius.AutoSize = true;
-            this.rdbCelcius.Font = new System.Drawing.Font("Aptos", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rdbCelcius.Location = new System.Drawing.Point(9, 43);
-            this.rdbCelcius.Name = "rdbCelcius";
-            this.rdbCelcius.Size = new System.Drawing.Size(79, 24);
-            this.rdbCelcius.TabIndex = 17;
-            this.rdbCelcius.TabStop = true;
-            this.rdbCelcius.Text = "Celsius";
-            this.rdbCelcius.UseVisualStyleBackColor = true;
-            this.rdbCelcius.CheckedChanged += new System.EventHandler(this.rdbCelcius_CheckedChanged);
+            this.rdbCelsius.AutoSize = true;
+            this.rdbCelsius.Font = new System.Drawing.Font("Aptos", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.rdbCelsius.Location = new System.Drawing.Point(9, 43);
+            this.rdbCelsius.Name = "rdbCelsius";
+            this.rdbCelsius.Size = new System.Drawing.Size(79, 24);
+            this.rdbCelsius.TabIndex = 17;
+            this.rdbCelsius.TabStop = true;
+            this.rdbCelsius.Text = "Celsius";
+            this.rdbCelsius.UseVisualStyleBackColor = true;
+            this.rdbCelsius.CheckedChanged += new System.EventHandler(this.rdbCelsius_CheckedChanged);
             // 
             // transparentLabel1
             // 

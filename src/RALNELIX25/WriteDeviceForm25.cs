@@ -144,8 +144,8 @@ namespace Ralnelix.RALNELIX25
                 this.progressBar.Value = this.progressBar.Maximum;
                 this.pctComplete.Visible = true;
                 this.btnNext.Visible = true;
-                // The last write of a job is its last page.
-                if (this.EndsJob)
+                // The last write of a kit is its last page.
+                if (this.EndsKit)
                     this.CurrentPage25 = this.TotalPages25;
             }
             else
@@ -165,7 +165,7 @@ namespace Ralnelix.RALNELIX25
         /// <summary>
         /// True when no device of the kit follows this one.
         /// </summary>
-        private bool EndsJob => !(this.device is Sensor)
+        private bool EndsKit => !(this.device is Sensor)
             || (this.SensorsConfigured + 1 >= this.SensorsToConfigure && !this.ConfigureDisplayExpressAlso && !this.ConfigureGatewayAlso);
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace Ralnelix.Tests
             OilInfo oil;
             using (var ui = new Ui())
             {
-                Ui.Click(ui.Show(new DeviceSelectionForm25()), "btnSensorOnly_Click_1");
+                Ui.Click(ui.Show(new DeviceSelectionForm25()), "btnSensorOnly_Click");
                 var find = ui.WaitFor<FindSensor25>();
                 Ui.PumpUntil(() => Get<Panel>(find, "pnlSensorInfo").Visible);
                 sensor = find.SelectedDevice;
@@ -194,10 +194,10 @@ namespace Ralnelix.Tests
         [Fact]
         public void LimitsNeedFirmware47()
         {
-            Assert.True(StaticStuff.IsVersionAtLeast(4, 7, 4, 7));
-            Assert.True(StaticStuff.IsVersionAtLeast(5, 0, 4, 7));
-            Assert.False(StaticStuff.IsVersionAtLeast(4, 6, 4, 7));
-            Assert.False(StaticStuff.IsVersionAtLeast(3, 9, 4, 7));
+            Assert.True(VersionHelper.IsVersionAtLeast(4, 7, 4, 7));
+            Assert.True(VersionHelper.IsVersionAtLeast(5, 0, 4, 7));
+            Assert.False(VersionHelper.IsVersionAtLeast(4, 6, 4, 7));
+            Assert.False(VersionHelper.IsVersionAtLeast(3, 9, 4, 7));
 
             App.AppSettings.PromptSettings = false;
             var sensor = Found("/dev/ttyUSB1");

@@ -1,6 +1,6 @@
 namespace Ralnelix.RALNELIX25
 {
-    public static class StaticStuff
+    public static class VersionHelper
     {
         /// <summary>
         /// True when version major.minor is reqMajor.reqMinor or later.
