@@ -374,7 +374,7 @@ namespace Ralnelix.Pages
                     await display.InitializeAsync(srcCancelIo.Token).ConfigureAwait(false);
                 }).ConfigureAwait(false);
 
-                if (isKnown == false)
+                if (!isKnown)
                 {
                     DisplayFound?.Invoke(this, display);
                 }
@@ -483,9 +483,7 @@ namespace Ralnelix.Pages
 
             if (device is IHaveWiFi wifiDevice)
             {
-                var ipAddress = wifiDevice.WiFiIpv4Address.Actual.ToString();
-
-                sb.AppendFormat(" ({0})", ipAddress);
+                sb.AppendFormat(" ({0})", wifiDevice.WiFiIpv4Address.Actual.ToString());
             }
 
             sb.AppendFormat(" @{0}", device.Port.PortName);
@@ -496,7 +494,7 @@ namespace Ralnelix.Pages
         protected Image GetAnimatedArrowImage()
         {
             // The error image shows while the timer is stopped or the arrow set can't animate.
-            if (tmrAnimate.Enabled == false || imagesArrows.Length <= 1)
+            if (!tmrAnimate.Enabled || imagesArrows.Length <= 1)
             {
                 return Resources.ImgError;
             }
@@ -912,7 +910,7 @@ namespace Ralnelix.Pages
                 return;
             }
 
-            if (listPorts.Items.Contains(port.PortName) == false)
+            if (!listPorts.Items.Contains(port.PortName))
             {
                 listPorts.Items.Add(port.PortName);
 
@@ -1014,7 +1012,7 @@ namespace Ralnelix.Pages
 
             string devKey = GenerateDeviceKey(display);
 
-            if (listDevices.Items.Contains(devKey) == false)
+            if (!listDevices.Items.Contains(devKey))
             {
                 listDevices.Items.Add(devKey);
 
@@ -1174,9 +1172,7 @@ namespace Ralnelix.Pages
             }
             catch (Exception exPageFactory)
             {
-                string errMsg = exPageFactory.Message;
-
-                MessageBox.Show(this, errMsg, Resources.StrErrNotSupported, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, exPageFactory.Message, Resources.StrErrNotSupported, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 progBar.Visible = false;
                 Enabled = true;
@@ -1227,7 +1223,7 @@ namespace Ralnelix.Pages
         {
             // A disabled page means a device load is running, so both arrows show the last frame
             // and the animation restarts from the first frame afterwards.
-            if (Enabled == false)
+            if (!Enabled)
             {
                 var lastImage = imagesArrows[imagesArrows.Length - 1];
 

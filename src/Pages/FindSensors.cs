@@ -56,7 +56,7 @@ namespace Ralnelix.Pages
                 // The field is assigned before the comparison runs, and the old value is read
                 // first through the property. So this returns only when the new value equals the
                 // old one, and repeated selections of the same sensor raise no event.
-                if (!Equals(this.SelectedDevice, (this.selectedDevice = value)) == false)
+                if (Equals(this.SelectedDevice, (this.selectedDevice = value)))
                     return;
 
                 bool deviceSelected = this.SelectedDevice != null;
@@ -374,7 +374,7 @@ namespace Ralnelix.Pages
         /// The error image appears only when the timer is stopped or there are fewer than two arrow
         /// frames.
         /// </summary>
-        protected Image GetAnimatedArrowImage() => this.tmrAnimate.Enabled == true && this.imagesArrows.Length > 1
+        protected Image GetAnimatedArrowImage() => this.tmrAnimate.Enabled && this.imagesArrows.Length > 1
             ? this.imagesArrows[this.indexCurrentImage % this.imagesArrows.Length]
             : Resources.ImgError;
 

@@ -20,23 +20,23 @@ namespace Ralnelix.Pages
 			olblDatabase.Text = String.Format(Properties.Resources.StrOutDbVersion, OilDatabase.UserDatabaseGen1.Version, OilDatabase.UserDatabaseGen2.Version);
 			btnContact.Images = StyledButtonImages.Buttons.Contact;
 			btnSettings.Images = StyledButtonImages.Buttons.Settings;
-			Color color0 = Style.HomeColorAccent0;
-			Color color1 = Color.White;
-			Color color2 = Style.HomeColorAccent1;
-			if (color1 == Color.Transparent) { color1 = this.BackColor; }
-			this.BackColor = color0;
-			btnCfgOQSx.BackColor = color1;
-			btnCfgOQDe.BackColor = color1;
-            btnLogOQSx.BackColor = color1;
-            btnGatewayConfig.BackColor = color1;
-            btnLogOQDeDownload.BackColor = color1;
-			btnLogGraph.BackColor = color1;
-			pnlCfgOQSx.BackColor = color2;
-			pnlCfgOQDe.BackColor = color2;
-			pnlLogOQSx.BackColor = color2;
-			pnlLogOQDeDownload.BackColor = color2;
-			pnlLogGraph.BackColor = color2;
-			pnlGatewayConfig.BackColor = color2;
+			Color pageBackColor = Style.HomeColorAccent0;
+			Color buttonBackColor = Color.White;
+			Color panelBackColor = Style.HomeColorAccent1;
+			if (buttonBackColor == Color.Transparent) { buttonBackColor = this.BackColor; }
+			this.BackColor = pageBackColor;
+			btnCfgOQSx.BackColor = buttonBackColor;
+			btnCfgOQDe.BackColor = buttonBackColor;
+            btnLogOQSx.BackColor = buttonBackColor;
+            btnGatewayConfig.BackColor = buttonBackColor;
+            btnLogOQDeDownload.BackColor = buttonBackColor;
+			btnLogGraph.BackColor = buttonBackColor;
+			pnlCfgOQSx.BackColor = panelBackColor;
+			pnlCfgOQDe.BackColor = panelBackColor;
+			pnlLogOQSx.BackColor = panelBackColor;
+			pnlLogOQDeDownload.BackColor = panelBackColor;
+			pnlLogGraph.BackColor = panelBackColor;
+			pnlGatewayConfig.BackColor = panelBackColor;
 			btnCfgOQSx.Text = string.Empty;
 			btnCfgOQDe.Text = string.Empty;
 			btnLogOQSx.Text = string.Empty;
@@ -68,8 +68,7 @@ namespace Ralnelix.Pages
 
 		private void BtnCfgOQSx_Click(object sender, EventArgs e)
 		{
-            Ralnelix.RALNELIX25.FindSensor25 sensorWizard = new Ralnelix.RALNELIX25.FindSensor25();
-            RequestPageChange(sensorWizard);
+            RequestPageChange(new Ralnelix.RALNELIX25.FindSensor25());
         }
 
 		private void BtnLogOQSx_Click(object sender, EventArgs e)
@@ -104,9 +103,9 @@ namespace Ralnelix.Pages
 			switch (response)
 			{
 				case Forms.OQDeConnectionOptions.OQDEOptionResponse.Wifi:
-					using (var oqdeDiscover = new WifiDownloadDisplayExpress())
+					using (var wifiDownload = new WifiDownloadDisplayExpress())
 					{
-						oqdeDiscover.ShowDialog();
+						wifiDownload.ShowDialog();
 					}
 					break;
 				case Forms.OQDeConnectionOptions.OQDEOptionResponse.Cable:

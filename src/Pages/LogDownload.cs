@@ -92,10 +92,10 @@ namespace Ralnelix.Pages
                 progBar.Minimum = 0;
                 progBar.Maximum = count; // 2023-09-08: Fix index out of bounds exception when OQDE has zero logs made
 
-                IAsyncEnumerable<IDisplayLog> downloadTask = null;
+                IAsyncEnumerable<IDisplayLog> logStream = null;
                 try
                 {
-                    downloadTask = await ChooseLogsAsync(downloader, count, CancelToken, prog);
+                    logStream = await ChooseLogsAsync(downloader, count, CancelToken, prog);
                 }
                 catch (Exception reason)
                 {
@@ -104,7 +104,7 @@ namespace Ralnelix.Pages
                     DefaultLogger.Log("Failed to read the Oqde log range, reason=" + reason.Message);
                     MessageBox.Show(this, Properties.Resources.StrDeviceCommsFail, Properties.Resources.StrFailed, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                if (downloadTask == null)
+                if (logStream == null)
                 {
                     display.Dispose();
                     RequestPageChange(new Home());
@@ -118,7 +118,7 @@ namespace Ralnelix.Pages
                 try
                 {
                     // 2023-09-07: Use IAsyncEnumerable to support the new wired USB logging method! NOTE: Slight slowdown due to new eventargs
-                    await foreach (IDisplayLog log in downloadTask.ConfigureAwait(false))
+                    await foreach (IDisplayLog log in logStream.ConfigureAwait(false))
                     {
                         // Readings outside the plausible range are neither charted, saved nor
                         // used to set the X-axis range.
@@ -290,7 +290,7 @@ namespace Ralnelix.Pages
             srcCancel.Cancel();
         }
 
-        private void Progress_ProgressChanged(object sender, double progPercent)
+        private void Progress_ProgressChanged(object sender, double progressFraction)
         {
             try
             {
@@ -300,22 +300,22 @@ namespace Ralnelix.Pages
                     // The handler runs again on the UI thread, where InvokeRequired is false,
                     // and so it goes on to the update below. A control's BeginInvoke needs no
                     // EndInvoke.
-                    BeginInvoke(new Action(() => Progress_ProgressChanged(sender, progPercent)));
+                    BeginInvoke(new Action(() => Progress_ProgressChanged(sender, progressFraction)));
                     return;
                 }
 
-                if (progPercent > 0)
+                if (progressFraction > 0)
                 {
                     var timePassed = DateTime.Now - startTime;
 
-                    // progPercent is a fraction of the whole download. The estimate scales the
+                    // progressFraction is a fraction of the whole download. The estimate scales the
                     // elapsed time by it: for example, 0.25 done after 2 minutes gives an end time
                     // 8 minutes after the start.
-                    lblSpeedInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, progPercent, timePassed, startTime.AddMinutes(timePassed.TotalMinutes / progPercent));
+                    lblSpeedInfo.Text = string.Format(Properties.Resources.StrFmtDownloadInfo, progressFraction, timePassed, startTime.AddMinutes(timePassed.TotalMinutes / progressFraction));
                 }
 
                 // For example, 0.5 of 1000 logs sets the bar to 500.
-                var logCount = (int)((progBar.Maximum - progBar.Minimum) * progPercent);
+                var logCount = (int)((progBar.Maximum - progBar.Minimum) * progressFraction);
                 progBar.Value = Math.Min(progBar.Maximum, Math.Max(progBar.Minimum, logCount)); // restrict value between [0, LogCount]
 
                 evtUpdate.Set();

@@ -1,7 +1,5 @@
 namespace Ralnelix.Pages
 {
-    using Res = Ralnelix.Properties.Resources;
-
     partial class LogSensor
     {
         /// <summary>

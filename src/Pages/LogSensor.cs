@@ -21,7 +21,7 @@ namespace Ralnelix.Pages
         // Character width of each column in the data table
         private readonly int columnWidth = 22;
         private bool plotAlertState = false;
-        private readonly CancellationTokenSource evtCancelTokenSource = new CancellationTokenSource();
+        private readonly CancellationTokenSource srcCancel = new CancellationTokenSource();
         private float sensorFilterValue;
         private readonly Sensor sensor;
         /// <summary>
@@ -48,7 +48,6 @@ namespace Ralnelix.Pages
             }
 
             this.sensor = DeviceSensor;
-            this.evtCancelTokenSource = new CancellationTokenSource();
             this.evtPollReady = new AutoResetEvent(true);
             // Preallocated for 1800 readings.
             this.Readings = new List<Common.Reading>(30 * 60);
@@ -95,12 +94,12 @@ namespace Ralnelix.Pages
             if (disposing)
             {
                 this.components.Dispose();
-                this.evtCancelTokenSource.Cancel();
+                this.srcCancel.Cancel();
                 // A poll read still pending finishes on the UI thread, so messages are pumped
                 // while waiting for it to release the gate.
                 while (!this.evtPollReady.WaitOne(10))
                     Application.DoEvents();
-                this.evtCancelTokenSource.Dispose();
+                this.srcCancel.Dispose();
                 this.evtPollReady.Dispose();
             }
             base.Dispose(disposing);
@@ -110,7 +109,7 @@ namespace Ralnelix.Pages
 
         private TimeSpan[] PollIntervals { get; }
 
-        private CancellationToken CancelToken => this.evtCancelTokenSource.Token;
+        private CancellationToken CancelToken => this.srcCancel.Token;
 
         private async void LogSensor_Load(object sender, EventArgs e)
         {
@@ -145,7 +144,7 @@ namespace Ralnelix.Pages
             // pumping messages because the read finishes on this thread. Setting the gate again
             // afterwards leaves it free, so a later wait during Dispose does not block.
             this.tmrPoll.Enabled = false;
-            this.evtCancelTokenSource.Cancel();
+            this.srcCancel.Cancel();
             while (!this.evtPollReady.WaitOne(10))
                 Application.DoEvents();
             this.evtPollReady.Set();
@@ -155,7 +154,7 @@ namespace Ralnelix.Pages
         {
             // Leaving is refused while logging runs. If readings exist, the user must confirm
             // discarding them.
-            if (this.tmrPoll.Enabled == true)
+            if (this.tmrPoll.Enabled)
             {
                 return;
             }
@@ -185,7 +184,7 @@ namespace Ralnelix.Pages
             // dialog is confirmed.
             if 
             (
-                this.tmrPoll.Enabled == true ||
+                this.tmrPoll.Enabled ||
                 this.Readings.Count == 0 ||
                 this.dlgSave.ShowDialog() == DialogResult.Cancel
             ) 
@@ -299,7 +298,7 @@ namespace Ralnelix.Pages
 
             try
             {
-                await this.sensor.FilterHysteresis.WriteValue(this.evtCancelTokenSource.Token, value, false)
+                await this.sensor.FilterHysteresis.WriteValue(this.srcCancel.Token, value, false)
                     .ConfigureAwait(false);
             }
             finally

@@ -135,12 +135,12 @@ namespace Ralnelix.Pages
 				// temperature axis gets the same number of steps so both sets of gridlines line
 				// up.
 				axisMain.Interval = (max - min) / (alertColors.Count - 1);
-				axisSec.Interval = (double)((Temperature.MaxValue - Temperature.MinValue) / (double)(alertColors.Count - 1));
+				axisSec.Interval = (Temperature.MaxValue - Temperature.MinValue) / (double)(alertColors.Count - 1);
 			}
 			else
 			{
-				min = Math.Min((double)OilCondition.MinValue, (double)OilCondition.MaxValue);
-				max = Math.Max((double)OilCondition.MinValue, (double)OilCondition.MaxValue);
+				min = Math.Min(OilCondition.MinValue, OilCondition.MaxValue);
+				max = Math.Max(OilCondition.MinValue, OilCondition.MaxValue);
 				series.LegendText = string.Format(Resources.StrFmtOilCondition, OilCondition.GlobalUnit.Symbol);
 				// NaN lets the chart choose the interval automatically.
 				axisMain.Interval = axisSec.Interval = double.NaN;
@@ -168,8 +168,8 @@ namespace Ralnelix.Pages
 			Series series = graph.Series[1];
 			Axis axisSec = graph.ChartAreas[0].AxisY2;
 
-			double min = Math.Min((double)Temperature.MinValue, (double)Temperature.MaxValue);
-			double max = Math.Max((double)Temperature.MinValue, (double)Temperature.MaxValue);
+			double min = Math.Min(Temperature.MinValue, Temperature.MaxValue);
+			double max = Math.Max(Temperature.MinValue, Temperature.MaxValue);
 
 			series.Points.SuspendUpdates();
 			if (this.readings != null)

@@ -88,14 +88,14 @@ namespace Ralnelix.Pages
                     }
                     int count = (int)Math.Min(downloader.LogCount, int.MaxValue);
                     var prog = new Progress<double>(p => this.progBar.Value = (int)(this.progBar.Maximum * Math.Max(0, Math.Min(1, p))));
-                    IAsyncEnumerable<IDisplayLog> downloadTask = await LogDownload.ChooseLogsAsync(downloader, count, token, prog);
-                    if (downloadTask == null)
+                    IAsyncEnumerable<IDisplayLog> logStream = await LogDownload.ChooseLogsAsync(downloader, count, token, prog);
+                    if (logStream == null)
                     {
                         return;
                     }
                     try
                     {
-                        await foreach (IDisplayLog log in downloadTask)
+                        await foreach (IDisplayLog log in logStream)
                         {
                             if (LogDownload.IsPlausible(log))
                             {

@@ -950,22 +950,22 @@ namespace Ralnelix.Pages
             };
         }
 
-        private void SetNumUpDownValues(Serial.DisplayAlerts withAlerts)
+        private void SetNumUpDownValues(Serial.DisplayAlerts alerts)
         {
-            numPosCondAlarm.Value = LimitToNumericUpDown(numPosCondAlarm, (decimal)withAlerts.PosConditionAlarm.Value);
-            numPosCondWarning.Value = LimitToNumericUpDown(numPosCondWarning, (decimal)withAlerts.PosConditionWarning.Value);
-            numNegCondWarning.Value = LimitToNumericUpDown(numNegCondWarning, (decimal)withAlerts.NegConditionWarning.Value);
-            numNegCondAlarm.Value = LimitToNumericUpDown(numNegCondAlarm, (decimal)withAlerts.NegConditionAlarm.Value);
+            numPosCondAlarm.Value = LimitToNumericUpDown(numPosCondAlarm, (decimal)alerts.PosConditionAlarm.Value);
+            numPosCondWarning.Value = LimitToNumericUpDown(numPosCondWarning, (decimal)alerts.PosConditionWarning.Value);
+            numNegCondWarning.Value = LimitToNumericUpDown(numNegCondWarning, (decimal)alerts.NegConditionWarning.Value);
+            numNegCondAlarm.Value = LimitToNumericUpDown(numNegCondAlarm, (decimal)alerts.NegConditionAlarm.Value);
 
-            numPosTempAlarm.Value = LimitToNumericUpDown(numPosTempAlarm, (decimal)withAlerts.PosTemperatureAlarm.Value);
-            numPosTempWarning.Value = LimitToNumericUpDown(numPosTempWarning, (decimal)withAlerts.PosTemperatureWarning.Value);
-            numNegTempWarning.Value = LimitToNumericUpDown(numNegTempWarning, (decimal)withAlerts.NegTemperatureWarning.Value);
-            numNegTempAlarm.Value = LimitToNumericUpDown(numNegTempAlarm, (decimal)withAlerts.NegTemperatureAlarm.Value);
+            numPosTempAlarm.Value = LimitToNumericUpDown(numPosTempAlarm, (decimal)alerts.PosTemperatureAlarm.Value);
+            numPosTempWarning.Value = LimitToNumericUpDown(numPosTempWarning, (decimal)alerts.PosTemperatureWarning.Value);
+            numNegTempWarning.Value = LimitToNumericUpDown(numNegTempWarning, (decimal)alerts.NegTemperatureWarning.Value);
+            numNegTempAlarm.Value = LimitToNumericUpDown(numNegTempAlarm, (decimal)alerts.NegTemperatureAlarm.Value);
 
-            numPosRateAlarm.Value = LimitToNumericUpDown(numPosRateAlarm, (decimal)withAlerts.PosRateOfCondAlarm.Value);
-            numPosRateWarning.Value = LimitToNumericUpDown(numPosRateWarning, (decimal)withAlerts.PosRateOfCondWarning.Value);
-            numNegRateWarning.Value = LimitToNumericUpDown(numNegRateWarning, (decimal)withAlerts.NegRateOfCondWarning.Value);
-            numNegRateAlarm.Value = LimitToNumericUpDown(numNegRateAlarm, (decimal)withAlerts.NegRateOfCondAlarm.Value);
+            numPosRateAlarm.Value = LimitToNumericUpDown(numPosRateAlarm, (decimal)alerts.PosRateOfCondAlarm.Value);
+            numPosRateWarning.Value = LimitToNumericUpDown(numPosRateWarning, (decimal)alerts.PosRateOfCondWarning.Value);
+            numNegRateWarning.Value = LimitToNumericUpDown(numNegRateWarning, (decimal)alerts.NegRateOfCondWarning.Value);
+            numNegRateAlarm.Value = LimitToNumericUpDown(numNegRateAlarm, (decimal)alerts.NegRateOfCondAlarm.Value);
         }
 
         private decimal LimitToNumericUpDown(NumericUpDown limitToMe, decimal value)
